@@ -1,0 +1,165 @@
+using System;
+namespace Ralletra.PMS.Models {
+using System.Xml;
+using System.Xml.Linq;
+using System.Xml.Serialization;
+    /// <summary>
+	/// For table `InstrumetationClient`
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCode("NHibernateModelGenerator", "1.0.0.0")]
+    public class InstrumetationClient {
+        
+        #region 成员
+        
+        private Int64 _id;
+        
+        private Nullable<System.Int64> _instrumetationId;
+        
+        private Nullable<System.Int64> _clientId;
+        
+        private String _createdBy;
+        
+        private Nullable<System.DateTime> _createdAt;
+        
+        private String _updatedBy;
+        
+        private Nullable<System.DateTime> _updatedAt;
+        #endregion
+
+        #region 属性访问器
+        /// <summary>
+        ///field Id
+        /// </summary>
+        /// <returns>primitivetype from database</returns>
+        public virtual System.Int64 Id {
+            get {
+                return _id;
+            }
+            set {
+                _id = value;
+            }
+        }
+        
+        /// <summary>
+        ///field InstrumetationId
+        /// </summary>
+        /// <returns>primitivetype from database</returns>
+        public virtual System.Nullable<System.Int64> InstrumetationId {
+            get {
+                return _instrumetationId;
+            }
+            set {
+                _instrumetationId = value;
+            }
+        }
+        
+        /// <summary>
+        ///field ClientId
+        /// </summary>
+        /// <returns>primitivetype from database</returns>
+        public virtual System.Nullable<System.Int64> ClientId {
+            get {
+                return _clientId;
+            }
+            set {
+                _clientId = value;
+            }
+        }
+        
+        /// <summary>
+        ///field CreatedBy
+        /// </summary>
+        /// <returns>primitivetype from database</returns>
+        public virtual System.String CreatedBy {
+            get {
+                return _createdBy;
+            }
+            set {
+                _createdBy = value;
+            }
+        }
+        
+        /// <summary>
+        ///field CreatedAt
+        /// </summary>
+        /// <returns>primitivetype from database</returns>
+        public virtual System.Nullable<System.DateTime> CreatedAt {
+            get {
+                return _createdAt;
+            }
+            set {
+                _createdAt = value;
+            }
+        }
+        
+        /// <summary>
+        ///field UpdatedBy
+        /// </summary>
+        /// <returns>primitivetype from database</returns>
+        public virtual System.String UpdatedBy {
+            get {
+                return _updatedBy;
+            }
+            set {
+                _updatedBy = value;
+            }
+        }
+        
+        /// <summary>
+        ///field UpdatedAt
+        /// </summary>
+        /// <returns>primitivetype from database</returns>
+        public virtual System.Nullable<System.DateTime> UpdatedAt {
+            get {
+                return _updatedAt;
+            }
+            set {
+                _updatedAt = value;
+            }
+        }
+        
+        /// <summary>
+        /// NHibernate Mapping 定义
+        /// </summary>
+        internal static System.Xml.Linq.XDocument MappingXml {
+            get {
+                System.Xml.Linq.XDocument xml = System.Xml.Linq.XDocument.Parse(@"<?xml version='1.0' encoding='utf-8' ?>
+<hibernate-mapping xmlns='urn:nhibernate-mapping-2.2'
+                   assembly='" + typeof(InstrumetationClient).Assembly.GetName().Name + @"'
+                   namespace='Ralletra.PMS.Models'
+                   >
+  <class name='InstrumetationClient'
+         table='`InstrumetationClient`'
+         >
+    <id name='Id'
+        column='`Id`'
+        >
+      <generator class='identity'>
+      </generator>
+    </id>
+    <property name='InstrumetationId'
+              column='`InstrumetationId`'
+              />
+    <property name='ClientId'
+              column='`ClientId`'
+              />
+    <property name='CreatedBy'
+              column='`CreatedBy`'
+              />
+    <property name='CreatedAt'
+              column='`CreatedAt`'
+              />
+    <property name='UpdatedBy'
+              column='`UpdatedBy`'
+              />
+    <property name='UpdatedAt'
+              column='`UpdatedAt`'
+              />
+  </class>
+</hibernate-mapping>");
+                return xml;
+            }
+        }
+        #endregion
+    }
+}

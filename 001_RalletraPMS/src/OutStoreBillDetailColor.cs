@@ -1,0 +1,7 @@
+namespace Ralletra.PMS
+{
+    public class OutStoreBillDetailColor : DistributionBillDetailColor
+    {
+       
+    }
+}

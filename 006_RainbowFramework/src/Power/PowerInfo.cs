@@ -1,0 +1,107 @@
+using Rainbow.Framework.ORM;
+using Rainbow.Framework.Data;
+
+namespace Rainbow.Framework.Power
+{
+    public class PowerInfo : BaseEntity
+    {
+        private string powerID = string.Empty;
+        private string powerName = string.Empty;
+        private string parentID = string.Empty;
+        private int orderNo = 0;
+        private bool isPower = false;
+        private bool isVisible = false;
+        private string formName = string.Empty;
+        private string controlName = string.Empty;
+        private string imageUrl = string.Empty;
+        private string model = string.Empty;
+
+        public PowerInfo()
+            : base("PowerInfo", "")
+        {
+
+        }
+
+        [DataServiceDescriptionAttribute("powerID", Primary = true, Increment = false, IsTable = true)]
+        public string PowerID
+        {
+            get { return powerID; }
+            set { powerID = value; }
+        }
+
+        [DataServiceDescriptionAttribute("powerName", Primary = false, Increment = false, IsTable = true)]
+        public string PowerName
+        {
+            get { return powerName; }
+            set { powerName = value; }
+        }
+
+        [DataServiceDescriptionAttribute("parentID", Primary = false, Increment = false, IsTable = true)]
+        public string ParentID
+        {
+            get { return parentID; }
+            set { parentID = value; }
+        }
+
+        [DataServiceDescriptionAttribute("orderNo", Primary = false, Increment = false, IsTable = true)]
+        public int OrderNo
+        {
+            get { return orderNo; }
+            set { orderNo = value; }
+        }
+
+        [DataServiceDescriptionAttribute("isPower", Primary = false, Increment = false, IsTable = true)]
+        public bool IsPower
+        {
+            get { return isPower; }
+            set { isPower = value; }
+        }
+
+        [DataServiceDescriptionAttribute("isVisible", Primary = false, Increment = false, IsTable = true)]
+        public bool IsVisible
+        {
+            get { return isVisible; }
+            set { isVisible = value; }
+        }
+
+        [DataServiceDescriptionAttribute("formName", Primary = false, Increment = false, IsTable = true)]
+        public string FormName
+        {
+            get { return formName; }
+            set { formName = value; }
+        }
+
+        [DataServiceDescriptionAttribute("controlName", Primary = false, Increment = false, IsTable = true)]
+        public string ControlName
+        {
+            get { return controlName; }
+            set { controlName = value; }
+        }
+
+        [DataServiceDescriptionAttribute("imageUrl", Primary = false, Increment = false, IsTable = true)]
+        public string ImageUrl
+        {
+            get { return imageUrl; }
+            set { imageUrl = value; }
+        }
+
+        [DataServiceDescriptionAttribute("model", Primary = false, Increment = false, IsTable = true)]
+        public string Model
+        {
+            get { return model; }
+            set { model = value; }
+        }
+
+
+        public static string PowerID_Member = "PowerID";
+        public static string PowerName_Member = "PowerName";
+        public static string ParentID_Member = "ParentID";
+        public static string OrderNo_Member = "OrderNo";
+        public static string IsPower_Member = "IsPower";
+        public static string IsVisible_Member = "IsVisible";
+        public static string FormName_Member = "FormName";
+        public static string ControlName_Member = "ControlName";
+        public static string ImageUrl_Member = "ImageUrl";
+        public static string Model_Member = "Model";
+    }
+}

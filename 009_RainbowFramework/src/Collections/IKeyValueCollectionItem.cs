@@ -1,0 +1,7 @@
+namespace Rainbow.Framework.Collections
+{
+    public interface IKeyValueCollectionItem
+    {
+        object Key { get; set; }
+    }
+}

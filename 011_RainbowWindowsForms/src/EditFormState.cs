@@ -1,0 +1,9 @@
+namespace Rainbow.Windows.Forms
+{
+    public enum EditFormState
+    {
+        New,
+        Edit,
+        Browse
+    }
+}
