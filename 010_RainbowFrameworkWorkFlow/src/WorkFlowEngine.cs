@@ -1300,7 +1300,7 @@ namespace Rainbow.Framework.WorkFlow
                 // Each assignee gets a message whose text is the run title and whose parameter is
                 // the new StepRunID. That is the key that Submit(Guid) and GetWorkFlowEngine(Guid)
                 // take.
-                MessageFlowManager.SendMessage( messageFlowID, string.Format( "{0}", Title ), string.Format( "{0}", farm.StepRunID ), submitUserID, actorInfo.UserID );
+                SendMessage( messageFlowID, string.Format( "{0}", Title ), string.Format( "{0}", farm.StepRunID ), submitUserID, actorInfo.UserID );
 				farmFirst = farm;
 			}
 			return farmFirst;

@@ -14,7 +14,7 @@ namespace Rainbow.Framework.Common
         /// <typeparam name="T">枚举类型名称</typeparam>
         /// <param name="value">待转换的整数常量</param>
         /// <returns>枚举类型成员</returns>
-        public static T ToEnum<T>(int value)
+        public static T ToEnum<T>(this int value)
         {
             return (T)Enum.ToObject(typeof(T), value);
         }
@@ -25,7 +25,7 @@ namespace Rainbow.Framework.Common
         /// <typeparam name="T">枚举类型名称</typeparam>
         /// <param name="value">枚举类型成员</param>
         /// <returns>整数常量</returns>
-        public static int ToInt32<T>(T value)
+        public static int ToInt32<T>(this T value)
         {
             int result = 0;
             string val = value.ToString();
