@@ -4,6 +4,16 @@ namespace Rainbow.Windows.Forms
     {
         New,
         Edit,
-        Browse
+        Browse,
+        Add = New,
+        NEW = New,
+        Update = Edit,
+        EDIT = Edit,
+        ReadOnly = Browse,
+        View = Browse,
+        None = Browse,
+        ViewData = Browse,
+        Show = Browse,
+        DETAIL = Browse
     }
 }

@@ -4,7 +4,7 @@ namespace Rainbow.Windows.Forms
 {
 	public static class ToolbarManager
 	{
-		public static void ChangeButtonEnabled(BarManager barManager, bool enabled, params string[] buttons)
+		public static void ChangeButtonEnabled(this BarManager barManager, bool enabled, params string[] buttons)
 		{
 			if (buttons.Length == 0)
 			{

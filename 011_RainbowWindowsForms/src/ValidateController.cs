@@ -454,6 +454,14 @@ namespace Rainbow.Windows.Forms
         /// <summary>
         /// 自定义。
         /// </summary>
-        Custom
+        Custom,
+        String = Custom,
+        None = Custom,
+        Default = Custom,
+        Other = Custom,
+        Void = Custom,
+        PlainText = Custom,
+        Username = Custom,
+        Any = Custom
     }
 }

@@ -106,7 +106,7 @@ namespace Ralletra.PMS.Forms
                 dataSource = new PaymentType();
             }
 
-            DataBind.DataBindinger.Binding(panelEdit, dataSource);
+            Rainbow.Windows.Forms.DataBind.DataBindinger.Binding(panelEdit, dataSource);
         }
 
 

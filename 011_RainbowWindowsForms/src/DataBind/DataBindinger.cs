@@ -40,7 +40,7 @@ namespace Rainbow.Windows.Forms.DataBind
             }
         }
 
-        public static void Binding(Control container, object dataSource)
+        public static void Binding(this Control container, object dataSource)
         {
             // Every control whose name matches a property must expose an EditValue property.
             Binding(container, "EditValue", dataSource);

@@ -110,8 +110,8 @@ namespace Rainbow.Windows.Forms.WorkFlow
             filterCollection.Add(new BaseEntityFilter(WorkFlowStep.ActorID_Member, AppInfo.CurrentUser.UserID));
             workFlowSteps.Filter.Add(filterCollection);
             BaseEntityFilterCollection filter2 = new BaseEntityFilterCollection();
-            filter2.Add(new BaseEntityFilter(WorkFlowStep.Status_Member, WorkFlowStepStatus.Processing, BaseEntityCompareType.Equal));
-            filter2.Add(new BaseEntityFilter(WorkFlowStep.Status_Member, WorkFlowStepStatus.NotSet, BaseEntityCompareType.Equal));
+            filter2.Add(new BaseEntityFilter(WorkFlowStep.Status_Member, WorkFlowStepStatus.Running, BaseEntityCompareType.Equal));
+            filter2.Add(new BaseEntityFilter(WorkFlowStep.Status_Member, WorkFlowStepStatus.Ready, BaseEntityCompareType.Equal) { LogicType = BaseEntityLogicType.Or });
             workFlowSteps.Filter.Add(filter2);
 
             workFlowSteps.Fill();
@@ -152,13 +152,13 @@ namespace Rainbow.Windows.Forms.WorkFlow
                         searchType = WorkFlowSearchType.All;
                         break;
                     case 1:
-                        searchType = WorkFlowSearchType.UnFinished;
+                        searchType = WorkFlowSearchType.Working;
                         break;
                     case 2:
-                        searchType = WorkFlowSearchType.Aborted;
+                        searchType = WorkFlowSearchType.Abeyance;
                         break;
                     case 3:
-                        searchType = WorkFlowSearchType.Finished;
+                        searchType = WorkFlowSearchType.End;
                         break;
                     default:
                         break;
@@ -174,10 +174,10 @@ namespace Rainbow.Windows.Forms.WorkFlow
                         searchType = WorkFlowSearchType.All;
                         break;
                     case 1:
-                        searchType = WorkFlowSearchType.UnFinished;
+                        searchType = WorkFlowSearchType.Working;
                         break;
                     case 2:
-                        searchType = WorkFlowSearchType.Finished;
+                        searchType = WorkFlowSearchType.End;
                         break;
                     default:
                         break;

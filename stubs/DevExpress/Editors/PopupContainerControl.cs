@@ -1,0 +1,9 @@
+// Stand-in for DevExpress: the panel a PopupContainerEdit shows in its drop-down.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors
+{
+    public class PopupContainerControl : Panel
+    {
+    }
+}
