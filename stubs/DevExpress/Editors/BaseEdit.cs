@@ -23,7 +23,8 @@ namespace DevExpress.XtraEditors
         {
             properties = CreateRepositoryItem();
             properties.Changed += delegate { OnPropertiesChanged(); };
-            SetStyle(ControlStyles.Selectable, true);
+            // Tab moves into the hosted control, not onto the editor itself; Focus() is passed on to it.
+            SetStyle(ControlStyles.Selectable, false);
         }
 
         internal virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
@@ -146,6 +147,12 @@ namespace DevExpress.XtraEditors
             base.OnCreateControl();
             ApplyAppearance();
             RefreshDisplay();
+        }
+
+        protected override void OnTabStopChanged(EventArgs e)
+        {
+            base.OnTabStopChanged(e);
+            if (inner != null) inner.TabStop = TabStop;
         }
 
         protected override void OnEnabledChanged(EventArgs e)

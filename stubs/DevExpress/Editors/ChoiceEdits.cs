@@ -105,7 +105,7 @@ namespace DevExpress.XtraEditors
         {
             if (panel == null) return;
             panel.SuspendLayout();
-            panel.Controls.Clear();
+            FlatButton.DisposeChildren(panel, null);
             panel.ColumnStyles.Clear();
             panel.RowStyles.Clear();
             int n = Properties.Items.Count;

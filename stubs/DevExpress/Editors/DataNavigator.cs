@@ -120,14 +120,14 @@ namespace DevExpress.XtraEditors
         void Rebuild()
         {
             bar.SuspendLayout();
-            bar.Controls.Clear();
+            FlatButton.DisposeChildren(bar, label);
             if (textLocation == NavigatorButtonsTextLocation.Begin) bar.Controls.Add(label);
             foreach (NavigatorButton nb in buttons.All)
             {
                 if (!nb.Visible) continue;
                 if (nb == buttons.Next && textLocation == NavigatorButtonsTextLocation.Center) bar.Controls.Add(label);
                 NavigatorButton target = nb;
-                var b = new Button { Text = nb.Caption, Width = 22, Height = Math.Max(18, Height - 2), Margin = Padding.Empty, FlatStyle = FlatStyle.Flat, Padding = Padding.Empty, TabStop = false, Tag = nb };
+                var b = new FlatButton { Text = nb.Caption, Width = 22, Height = Math.Max(18, Height - 2), Tag = nb };
                 b.Click += delegate { Do(target); };
                 if (tips == null) tips = new ToolTip();
                 tips.SetToolTip(b, Localizer.GetText(nb.Hint));

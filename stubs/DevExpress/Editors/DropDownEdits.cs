@@ -162,8 +162,8 @@ namespace DevExpress.XtraEditors
             month = new DateTime(selected.Year, selected.Month, 1);
             BorderStyle = BorderStyle.FixedSingle;
             var header = new Panel { Dock = DockStyle.Top, Height = 24 };
-            var prev = new Button { Text = "<", Dock = DockStyle.Left, Width = 28, FlatStyle = FlatStyle.Flat };
-            var next = new Button { Text = ">", Dock = DockStyle.Right, Width = 28, FlatStyle = FlatStyle.Flat };
+            var prev = new FlatButton { Text = "<", Dock = DockStyle.Left, Width = 28 };
+            var next = new FlatButton { Text = ">", Dock = DockStyle.Right, Width = 28 };
             prev.Click += delegate { month = month.AddMonths(-1); Fill(); };
             next.Click += delegate { month = month.AddMonths(1); Fill(); };
             header.Controls.AddRange(new Control[] { title, prev, next });
@@ -175,21 +175,19 @@ namespace DevExpress.XtraEditors
         {
             title.Text = month.ToString("Y", System.Globalization.CultureInfo.CurrentCulture);
             days.SuspendLayout();
-            foreach (Control c in days.Controls) c.Dispose();
-            days.Controls.Clear();
+            FlatButton.DisposeChildren(days, null);
             string[] names = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortestDayNames;
             for (int i = 0; i < 7; i++) days.Controls.Add(new Label { Text = names[i], TextAlign = ContentAlignment.MiddleCenter, Margin = Padding.Empty, Size = new Size(28, 22) }, i, 0);
             DateTime first = month.AddDays(-(int)month.DayOfWeek);
             for (int i = 0; i < 42; i++)
             {
                 DateTime day = first.AddDays(i);
-                var b = new Button
+                var b = new FlatButton
                 {
-                    Text = day.Day.ToString(), Margin = Padding.Empty, Size = new Size(28, 22), FlatStyle = FlatStyle.Flat,
+                    Text = day.Day.ToString(), Size = new Size(28, 22),
                     ForeColor = day.Month == month.Month ? SystemColors.ControlText : SystemColors.GrayText,
                     BackColor = day == selected ? SystemColors.Highlight : SystemColors.Window
                 };
-                b.FlatAppearance.BorderSize = 0;
                 b.Click += delegate { if (Picked != null) Picked(day); };
                 days.Controls.Add(b, i % 7, 1 + i / 7);
             }
@@ -209,6 +207,13 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemPopupContainerEdit Properties { get { return (RepositoryItemPopupContainerEdit)base.Properties; } }
 
         public void ClosePopup() { HidePopup(); }
+
+        /// <summary>The popup panel lives outside any form while closed, so it goes with its editor.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Properties.PopupControl != null && Properties.PopupControl.Parent == null) Properties.PopupControl.Dispose();
+            base.Dispose(disposing);
+        }
 
         internal override bool TextLocked { get { return true; } }
 

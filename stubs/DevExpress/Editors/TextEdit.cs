@@ -50,6 +50,7 @@ namespace DevExpress.XtraEditors
         {
             if (box == null) return;
             box.ReadOnly = TextLocked;
+            box.PasswordChar = Properties.PasswordChar;
             base.OnPropertiesChanged();
         }
 
@@ -119,21 +120,19 @@ namespace DevExpress.XtraEditors
         {
             if (buttonPanel == null) return;
             Box.Visible = Properties.TextEditStyle != TextEditStyles.HideTextEditor;
-            buttonPanel.Controls.Clear();
+            FlatButton.DisposeChildren(buttonPanel, null);
             foreach (EditorButton eb in Properties.Buttons)
             {
                 if (!eb.Visible) continue;
                 EditorButton target = eb;
-                var b = new Button
+                var b = new FlatButton
                 {
                     Text = GetButtonCaption(eb),
                     Enabled = eb.Enabled,
                     Margin = Padding.Empty,
                     Height = Math.Max(Box.Height, 20),
                     Width = eb.Width > 0 ? eb.Width : Math.Max(20, TextRenderer.MeasureText(GetButtonCaption(eb), Font).Width + 8),
-                    FlatStyle = FlatStyle.Flat,
-                    Padding = Padding.Empty,
-                    TabStop = false
+                    Cursor = Cursors.Default
                 };
                 b.Click += delegate { OnButtonPressed(target); };
                 buttonPanel.Controls.Add(b);

@@ -455,9 +455,10 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumnSummaryItem item = column.SummaryItem;
             if (item.SummaryType == SummaryItemType.None) return null;
             string field = string.IsNullOrEmpty(item.FieldName) ? column.FieldName : item.FieldName;
-            List<double> values = Enumerable.Range(0, RowCount).Select(r => GetRowCellValue(r, field))
-                .Where(v => v != null && !(v is DBNull)).Select(v => Convert.ToDouble(v, CultureInfo.CurrentCulture)).ToList();
             object result = null;
+            List<double> values = item.SummaryType == SummaryItemType.Count || item.SummaryType == SummaryItemType.Custom ? null
+                : Enumerable.Range(0, RowCount).Select(r => GetRowCellValue(r, field))
+                    .Where(v => v != null && !(v is DBNull)).Select(v => Convert.ToDouble(v, CultureInfo.CurrentCulture)).ToList();
             switch (item.SummaryType)
             {
                 case SummaryItemType.Sum: result = values.Sum(); break;

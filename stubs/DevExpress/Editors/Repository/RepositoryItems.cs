@@ -21,6 +21,11 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo EditFormat { get { return editFormat; } }
         public MaskProperties Mask { get { return mask; } }
 
+        /// <summary>Character shown in place of each typed one ('\0' shows the text).</summary>
+        public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnChanged(); } }
+
+        char passwordChar;
+
         internal bool IsNumeric { get { return mask.MaskType == MaskType.Numeric; } }
 
         internal override string GetDisplayText(object value)
@@ -45,7 +50,7 @@ namespace DevExpress.XtraEditors.Repository
             if (mask.MaskType == MaskType.Numeric)
             {
                 text = (text ?? string.Empty).Trim();
-                if (text.Length == 0) return null;
+                if (text.Length == 0) return 0d;
                 double d;
                 string cleaned = text.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, string.Empty).Replace("%", string.Empty);
                 if (!double.TryParse(cleaned, NumberStyles.Any, CultureInfo.CurrentCulture, out d)) return previous;
