@@ -81,6 +81,13 @@ namespace Ralletra.PMS
                     pre = diji;
                     continue;
                 }
+                //万、亿位为零时，本节有数字仍要写出单位
+                if (diji == 0 && i % 4 == 0 && strGe.Substring(i, Math.Min(4, strGe.Length - i)).Trim('0') != "")
+                {
+                    dollar = GetDw(i + 2) + (pre == 0 ? "" : GetNumber(0)) + dollar;
+                    pre = diji;
+                    continue;
+                }
                 //中间的零
                 if (pre == 0 && diji == 0)
                 {

@@ -30,7 +30,8 @@ namespace Ralletra.PMS
             {
                 if (_reflectioner == null) _reflectioner = new Reflectioner(_control);
 
-                bool enabled = Convert.ToBoolean(_reflectioner.GetPropertyValue(_control, "Enabled"));
+                bool enabled = Convert.ToBoolean(_reflectioner.GetPropertyValue(_control, "Enabled"))
+                    && !(_control is BarItem && ((BarItem)_control).Visibility == BarItemVisibility.Never);
                 if (enabled)
                 {
                     _reflectioner.InvokeMethod(_method, Type.EmptyTypes, _control, new object[0]);
@@ -49,7 +50,7 @@ namespace Ralletra.PMS
         
         public static void DetailFormRegister(Form form)
         {
-            string[] controls = {"butNew", "butEdit", "butDelete", "butCheck", "butCancellation", "butSave", "butCancel", "butOrderBill", "butPOS"};
+            string[] controls = {"butNew", "btnEdit", "btnDelete", "butCheck", "butCancellation", "btnSave", "btnCancel", "butOrderBill", "butPOS"};
             Keys[] keys = { Keys.F2, Keys.F3, Keys.F4 | Keys.Shift, Keys.F5, Keys.F6 | Keys.Shift, Keys.F7, Keys.F8, Keys.F9, Keys.F10 };
 
             Register(form, controls, keys);

@@ -97,7 +97,22 @@ namespace Ralletra.PMS.Models
             // 這個是直接設定
             ConfigurationHelper.ApplyConfiguration(configuration);
 
+            // A missing file gets its tables, views and first rows from the script beside the program.
+            if (!File.Exists(path))
+                CreateDatabase(properties["connection.connection_string"]);
+
             return configuration;
+        }
+
+        private static void CreateDatabase(string connectionString)
+        {
+            var script = File.ReadAllText(Path.Combine(Application.StartupPath, "Database", "ralletra-pms.sql"));
+            using (var connection = new SQLiteConnection(connectionString))
+            using (var command = new SQLiteCommand(script, connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
         }
 
         protected override void DisposeCore()
