@@ -997,9 +997,10 @@ namespace Rainbow.Framework.WorkFlow
 			//取得分发标识
 			BaseEntityCollection<WorkFlowStep> c = new BaseEntityCollection<WorkFlowStep>();
 			BaseEntityFilterCollection farmFilterCollection = new BaseEntityFilterCollection();
-            // Loads every other work item created for the same design step, which includes the
-            // copies sent to other assignees.
+            // Loads every other work item created for the same design step in this run, which
+            // includes the copies sent to other assignees.
             farmFilterCollection.Add(new BaseEntityFilter(WorkFlowStep.StepID_Member, workFlowStep.StepID));
+            farmFilterCollection.Add(new BaseEntityFilter(WorkFlowStep.WorkFlowRunID_Member, workFlowStep.WorkFlowRunID));
             farmFilterCollection.Add(new BaseEntityFilter(WorkFlowStep.StepRunID_Member, workFlowStep.StepRunID, BaseEntityCompareType.NotEqual));
             c.Filter.Add(farmFilterCollection);
 			c.Fill();
@@ -1015,8 +1016,9 @@ namespace Rainbow.Framework.WorkFlow
 			//取得处理结束的节点数量
             BaseEntityCollection<WorkFlowStepEndCount> workFlowStepEndCountCollection = new BaseEntityCollection<WorkFlowStepEndCount>();
             BaseEntityFilterCollection workFlowStepEndCountFilterCollection = new BaseEntityFilterCollection();
-            // Reads the end counts recorded for this item's PreviousStepID.
+            // Reads the end counts recorded for this item's PreviousStepID in this run.
             workFlowStepEndCountFilterCollection.Add(new BaseEntityFilter(WorkFlowStepEndCount.PreviousStepID_Member, workFlowStep.PreviousStepID));
+            workFlowStepEndCountFilterCollection.Add(new BaseEntityFilter("workFlowRunID", workFlowStep.WorkFlowRunID));
             workFlowStepEndCountCollection.Filter.Add(workFlowStepEndCountFilterCollection);
             workFlowStepEndCountCollection.Fill();
 			//是否完成进入下一步的条件设定
@@ -1044,10 +1046,11 @@ namespace Rainbow.Framework.WorkFlow
                 int auditingSuccessRate = 100;
                 //会签判断：如果同意率低，设置工作流结束，并不同意。
                 BaseEntityCollection<WorkFlowStepAgreeCount> workFlowStepAgreeCountCollection = new BaseEntityCollection<WorkFlowStepAgreeCount>();
-                // The agree-count row for the same PreviousStepID supplies how many finished items
-                // agreed and how many ended.
+                // The agree-count row for the same PreviousStepID in this run supplies how many
+                // finished items agreed and how many ended.
                 BaseEntityFilterCollection workFlowStepAgreeCountFilterCollection = new BaseEntityFilterCollection();
                 workFlowStepAgreeCountFilterCollection.Add(new BaseEntityFilter(WorkFlowStepAgreeCount.PreviousStepID_Member, workFlowStep.PreviousStepID));
+                workFlowStepAgreeCountFilterCollection.Add(new BaseEntityFilter("workFlowRunID", workFlowStep.WorkFlowRunID));
                 workFlowStepAgreeCountCollection.Filter.Add(workFlowStepAgreeCountFilterCollection);
                 workFlowStepAgreeCountCollection.Fill();
                 // Without a row the rate stays at 100, which fails only a next step whose

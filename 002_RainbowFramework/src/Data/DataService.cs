@@ -52,6 +52,7 @@ namespace Rainbow.Framework.Data
 
                 if (ConnectionSetting is SQLiteConnectionSetting)
                 {
+                    dataservice = new SQLite.SQLiteDataService();
                 }
             }
             catch
@@ -172,6 +173,7 @@ namespace Rainbow.Framework.Data
                             _conn = new System.Data.OracleClient.OracleConnection(connSetting.ConnectionString);
                             break;
                         case "SQLite":
+                            _conn = new System.Data.SQLite.SQLiteConnection(connSetting.ConnectionString + ";BinaryGUID=False");
                             break;
                         default:
                             break;

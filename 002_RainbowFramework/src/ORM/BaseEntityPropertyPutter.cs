@@ -40,6 +40,11 @@ namespace Rainbow.Framework.ORM
                 }
                 else
                 {
+                    // 计算列的值类型可能与属性不同(如 SQLite 的 0/1 之于 bool)
+                    if (!pInfo.PropertyType.IsInstanceOfType(value) && value is IConvertible)
+                    {
+                        value = Convert.ChangeType(value, pInfo.PropertyType);
+                    }
                     pInfo.SetValue(target, value, null);
                 }
             }

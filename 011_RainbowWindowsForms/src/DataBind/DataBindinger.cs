@@ -14,11 +14,20 @@ namespace Rainbow.Windows.Forms.DataBind
         {
             // Clearing first removes every existing binding on the control, so calling this again
             // rebinds instead of adding a duplicate.
+            // Mono leaves a removed binding hooked to the control, still copying values both ways:
+            // make the old ones inert first.
+            foreach (Binding old in target.DataBindings)
+            {
+                old.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                old.ControlUpdateMode = ControlUpdateMode.Never;
+            }
             target.DataBindings.Clear();
             Binding binding = new Binding(propertyName, dataSource, dataMember);
             // Changes are written to the data object as soon as the bound property changes, not
             // only on validation.
             binding.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            // An empty editor writes null back, not DBNull (Mono's default), which no typed property takes.
+            binding.DataSourceNullValue = null;
             target.DataBindings.Add(binding);
         }
 

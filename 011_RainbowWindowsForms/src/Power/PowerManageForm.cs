@@ -222,7 +222,7 @@ namespace Rainbow.Windows.Forms.Power
             PowerManager.SaveUserPowers(user.ItemID, cacPowers);
 
             //保存拒绝权限
-            checkedNodes = this.treeListUnpower.GetCheckedNodes();
+            checkedNodes = this.treeListUnpower.GetCheckedNodes(false);
             cacPowers = new BaseEntityCollection<PowerInfo>();
             foreach ( DevExpress.XtraTreeList.Nodes.TreeListNode node in checkedNodes )
             {

@@ -33,12 +33,12 @@ namespace DevExpress.XtraEditors
 
         public IDXMenuManager MenuManager { get; set; }
 
-        /// <summary>The value edited: kept as assigned; user input gives the typed value of each editor.</summary>
+        /// <summary>The value edited: kept as assigned (DBNull as null, so a binding reads an empty value back as null); user input gives the typed value of each editor.</summary>
         [Bindable(true)]
         public object EditValue
         {
             get { return editValue; }
-            set { SetEditValue(value, true); }
+            set { SetEditValue(value is DBNull ? null : value, true); }
         }
 
         public event EventHandler EditValueChanged;

@@ -31,10 +31,11 @@ namespace DevExpress.XtraEditors
             CheckIndexChanged();
         }
 
+        /// <summary>New items or settings are no choice: only an EditValue change raises SelectedIndexChanged.</summary>
         internal override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
-            CheckIndexChanged();
+            lastIndex = SelectedIndex;
         }
 
         void CheckIndexChanged()

@@ -28,11 +28,9 @@ namespace DevExpress.XtraReports.UI
         public bool ShowPrintMarginsWarning { get; set; }
         public PrintingSystemBase PrintingSystem { get { return _printingSystem; } }
 
-        /// <summary>Writes the layout (the report's name) to an XML file, creating its folder if needed.</summary>
+        /// <summary>Writes the layout (the report's name) to an XML file; its folder must exist.</summary>
         public void SaveLayout(string fileName)
         {
-            string folder = Path.GetDirectoryName(Path.GetFullPath(fileName));
-            if (!Directory.Exists(folder)) Directory.CreateDirectory(folder);
             XmlDocument doc = new XmlDocument();
             XmlElement root = doc.CreateElement("ReportLayout");
             root.SetAttribute("Name", Name);
