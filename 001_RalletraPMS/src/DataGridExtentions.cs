@@ -15,7 +15,8 @@ namespace Ralletra.PMS
             if (saveDialog.ShowDialog() == DialogResult.Cancel) return;
             var fileName = saveDialog.FileName;
             dataGrid.ExportToXls(fileName);
-            Process.Start(fileName);
+            try { Process.Start(fileName); }
+            catch (System.ComponentModel.Win32Exception) { } // no program opens .xls here: the file is written all the same
         
         }
     }

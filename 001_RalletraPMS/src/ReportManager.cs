@@ -70,6 +70,7 @@ namespace Ralletra.PMS {
             XtraReport report = new XtraReport();
             report.Name = "report";
             if (!File.Exists(filename)) {
+                Directory.CreateDirectory(Path.GetDirectoryName(filename));
                 report.SaveLayout(filename);
             } else {
                 report.LoadLayout(filename);

@@ -39,8 +39,11 @@ namespace Ralletra.PMS
         protected override void OnLoad(EventArgs e)
         {
             ControlManager.ApplySkin(defaultLookAndFeel);
-            ControlManager.SetCheckedMenuItem(SkinMenus.FirstOrDefault(item => item.Caption == defaultLookAndFeel.LookAndFeel.SkinName
-                || (item.Caption == "WindowsXP" && defaultLookAndFeel.LookAndFeel.UseWindowsXPTheme)), SkinMenus);
+            // the menu item of the applied skin: WindowsXP, a style (Flat, UltraFlat, Style3D, Office2003) or a skin name
+            DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel = defaultLookAndFeel.LookAndFeel;
+            string skinName = lookAndFeel.UseWindowsXPTheme ? "WindowsXP"
+                : lookAndFeel.Style == DevExpress.LookAndFeel.LookAndFeelStyle.Skin ? lookAndFeel.SkinName : lookAndFeel.Style.ToString();
+            ControlManager.SetCheckedMenuItem(SkinMenus.FirstOrDefault(item => item.Caption == skinName), SkinMenus);
             base.OnLoad(e);
 
             Form start = ControlManager.OpenMdiChildForm(this, typeof(frmStart));
@@ -120,17 +123,19 @@ namespace Ralletra.PMS
         }
 
         /// <summary>
-        /// 临时收费（收费界面尚未提供）
+        /// 临时收费
         /// </summary>
         public void navTempFeeIncome_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
+            ShowBrowseForm<TempFeeIncome>((listSource, state) => new frmTempFeeIncome(listSource, state));
         }
 
         /// <summary>
-        /// 押金管理（收费界面尚未提供）
+        /// 押金管理
         /// </summary>
         public void navGuaranteeFee_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
+            ShowBrowseForm<GuaranteeFee>((listSource, state) => new frmGuaranteeFee(listSource, state));
         }
         #endregion
 
@@ -362,6 +367,8 @@ namespace Ralletra.PMS
             this.navPeriodFee = new DevExpress.XtraNavBar.NavBarItem();
             this.navPrestore = new DevExpress.XtraNavBar.NavBarItem();
             this.navBackPrestore = new DevExpress.XtraNavBar.NavBarItem();
+            this.navTempFeeIncome = new DevExpress.XtraNavBar.NavBarItem();
+            this.navGuaranteeFee = new DevExpress.XtraNavBar.NavBarItem();
             this.navClientList = new DevExpress.XtraNavBar.NavBarItem();
             this.navBuildingList = new DevExpress.XtraNavBar.NavBarItem();
             this.navArea = new DevExpress.XtraNavBar.NavBarItem();
@@ -501,7 +508,9 @@ namespace Ralletra.PMS
             this.navRecordData,
             this.navPeriodFee,
             this.navPrestore,
-            this.navBackPrestore});
+            this.navBackPrestore,
+            this.navTempFeeIncome,
+            this.navGuaranteeFee});
             // 
             // navGroupData
             // 
@@ -546,6 +555,12 @@ namespace Ralletra.PMS
             this.navBackPrestore.Caption = "业主退款";
             this.navBackPrestore.Name = "navBackPrestore";
             this.navBackPrestore.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.navBackPrestore_LinkClicked);
+            this.navTempFeeIncome.Caption = "临时收费";
+            this.navTempFeeIncome.Name = "navTempFeeIncome";
+            this.navTempFeeIncome.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.navTempFeeIncome_LinkClicked);
+            this.navGuaranteeFee.Caption = "押金管理";
+            this.navGuaranteeFee.Name = "navGuaranteeFee";
+            this.navGuaranteeFee.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.navGuaranteeFee_LinkClicked);
             this.navClientList.Caption = "业主信息";
             this.navClientList.Name = "navClientList";
             this.navClientList.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.navClientList_LinkClicked);
@@ -630,6 +645,8 @@ namespace Ralletra.PMS
         private DevExpress.XtraNavBar.NavBarItem navPeriodFee;
         private DevExpress.XtraNavBar.NavBarItem navPrestore;
         private DevExpress.XtraNavBar.NavBarItem navBackPrestore;
+        private DevExpress.XtraNavBar.NavBarItem navTempFeeIncome;
+        private DevExpress.XtraNavBar.NavBarItem navGuaranteeFee;
         private DevExpress.XtraNavBar.NavBarItem navClientList;
         private DevExpress.XtraNavBar.NavBarItem navBuildingList;
         private DevExpress.XtraNavBar.NavBarItem navArea;

@@ -146,6 +146,7 @@ namespace Ralletra.PMS.Forms
         {
             if (MsgBox.ShowQuestion("真的要取消吗？") == DialogResult.Yes)
             {
+                if (_state == EditFormState.Edit) Session.Refresh(EditEntity, LockMode.Read);
                 DialogResult = DialogResult.Cancel;
                 Close();
             }

@@ -150,7 +150,7 @@ namespace Ralletra.PMS.Forms
                         }
                         Session.Flush();
                         tns.Commit();
-                        dataGridClient.GridView.DeleteSelectedRows();
+                        ClientBinding(CurrentBuilding);
                     }
                     catch
                     {
@@ -272,6 +272,8 @@ namespace Ralletra.PMS.Forms
             frm.ShowDialog();
             frm.Dispose();
             frm = null;
+            ClientBinding(CurrentBuilding);
+            InitSoftKey();
         }
     }
 }

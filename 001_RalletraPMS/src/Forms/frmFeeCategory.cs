@@ -160,6 +160,12 @@ namespace Ralletra.PMS.Forms
             }
 
             this.InitializeEditControlReadOnly(!editAreaReadOnly);
+            if (editAreaReadOnly)
+            {
+                this.SetFineReadonly();
+                this.SetDueDateTypeReadonly();
+                this.SetLossTypeReadonly();
+            }
             ToolbarManager.ChangeButtonEnabled(barManager1, !editAreaReadOnly);
             ToolbarManager.ChangeButtonEnabled(barManager1, editAreaReadOnly, "保存", "取消");
         }

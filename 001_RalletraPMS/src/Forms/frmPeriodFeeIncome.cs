@@ -366,6 +366,8 @@ namespace Ralletra.PMS.Forms {
                 x.RealMoney = x.Money;
             });
             this.dataGrid.DataSource = lvt;
+            this._prestoreDetails = null;
+            this.RefreshSumEdit();
         }
 
         private void ClientCodeEdit_KeyDown(object sender, KeyEventArgs e) {

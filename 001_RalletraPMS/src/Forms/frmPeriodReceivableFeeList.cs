@@ -536,7 +536,7 @@ namespace Ralletra.PMS.Forms
                 var feeStandard = feeStandards.FirstOrDefault(x => x.Id == receivableFee.FeeStandardId);
                 var feeCategory = feeCategories.FirstOrDefault(x => x.Id == feeStandard.FeeCategoryId);
                 var items = prestoreDetails.Where(x => x.FeeCategoryId == feeCategory.Id || x.FeeCategoryId == 0);
-                if (items.Sum(x => x.BalanceMoney) > receivableFee.Money)
+                if (items.Sum(x => x.BalanceMoney) >= receivableFee.Money)
                 {
                     list.Add(new PeriodFeeIncomeDetail()
                     {
@@ -619,7 +619,7 @@ namespace Ralletra.PMS.Forms
                 var feeStandard = feeStandards.FirstOrDefault(x => x.Id == recordFee.FeeStandardId);
                 var feeCategory = feeCategories.FirstOrDefault(x => x.Id == feeStandard.FeeCategoryId);
                 var items = prestoreDetails.Where(x => x.FeeCategoryId == feeCategory.Id || x.FeeCategoryId == 0);
-                if (items.Sum(x => x.BalanceMoney) > recordFee.Money)
+                if (items.Sum(x => x.BalanceMoney) >= recordFee.Money)
                 {
                     list.Add(new PeriodFeeIncomeDetail()
                     {

@@ -149,7 +149,7 @@ namespace DevExpress.XtraEditors
             else Properties.RaiseButtonClick(this, button);
         }
 
-        ToolStripDropDown popup;
+        ToolStripDropDown popup, closedPopup;
 
         /// <summary>True for editors that drop down a list or panel.</summary>
         internal virtual bool HasPopup { get { return false; } }
@@ -178,9 +178,13 @@ namespace DevExpress.XtraEditors
                 shown.Items.Clear();
                 if (content.Parent != null) content.Parent.Controls.Remove(content);
                 OnPopupClosed(content);
-                BeginInvoke(new MethodInvoker(shown.Dispose));
+                closedPopup = shown;
             };
             popup.Show(this, new Point(0, Height));
+            // Mono keeps a closed drop-down as its keyboard capture (and reads its handle on the next
+            // click) until another one is shown: only then is the last one disposed.
+            if (closedPopup != null) closedPopup.Dispose();
+            closedPopup = null;
             content.Focus();
         }
 

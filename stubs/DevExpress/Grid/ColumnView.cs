@@ -500,6 +500,9 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             e.Cancel = !Commit(e.RowIndex, column, value);
             valueCommitted = !e.Cancel;
+            // a refused value is told the user, as the editor's error message box does
+            string error = Grid.Rows[e.RowIndex].ErrorText;
+            if (e.Cancel) Grid.BeginInvoke((Action)(() => DevExpress.XtraEditors.XtraMessageBox.Show(Grid.FindForm(), error, Grid.FindForm().Text, MessageBoxButtons.OK, MessageBoxIcon.Error)));
             if (valueCommitted) editText = null;
         }
 
