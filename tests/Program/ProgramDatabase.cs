@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using NHibernate.Linq;
@@ -59,6 +60,8 @@ namespace Ralletra.Tests.Program
         {
             DatabaseFactory.Reset();
             File.Delete(DatabasePath);
+            // the program caches its clients for its life: a fresh database starts without them
+            typeof(Client).GetField("_list", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             AppInfo.User = null;
             AppInfo.Company = null;
         }

@@ -33,8 +33,6 @@ namespace Ralletra.Tests.Program
         public ReceivableFeeTests(ProgramDatabase database)
         {
             database.Fresh();
-            // the program caches its clients for its life: a fresh database starts without them
-            typeof(Client).GetField("_list", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             dialogs = new ModalDialogs(form => form.BeginInvoke((Action)(() => Answer(form))));
             var area = Save(new Area { Title = "阳光小区" });
             building = Save(new Building { Title = "1栋", AreaId = area.Id, CreatedAt = DateTime.Now, UpdatedAt = DateTime.Now });
