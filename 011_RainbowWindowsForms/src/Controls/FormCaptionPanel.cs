@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Rainbow.Windows.Forms.Controls
 {
     /// <summary>
-    /// 列表窗体顶部的标题栏：左边是图标和标题，右边停靠按钮栏
+    /// 列表窗体顶部的标题栏：左边是图标和窗体标题，右边停靠按钮栏
     /// </summary>
     public class FormCaptionPanel : Panel, ISupportInitialize
     {
@@ -30,17 +30,6 @@ namespace Rainbow.Windows.Forms.Controls
             }
         }
 
-        [Browsable(true)]
-        public override string Text
-        {
-            get { return base.Text; }
-            set
-            {
-                base.Text = value;
-                Invalidate();
-            }
-        }
-
         public void BeginInit()
         {
         }
@@ -58,7 +47,8 @@ namespace Rainbow.Windows.Forms.Controls
                 e.Graphics.DrawImage(_image, left, (Height - _image.Height) / 2, _image.Width, _image.Height);
                 left += _image.Width + 4;
             }
-            TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(left, 0, Width - left, Height), ForeColor,
+            Form form = FindForm();
+            TextRenderer.DrawText(e.Graphics, form == null ? string.Empty : form.Text, Font, new Rectangle(left, 0, Width - left, Height), ForeColor,
                 TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
         }
     }
