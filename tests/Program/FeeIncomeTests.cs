@@ -13,6 +13,7 @@ using Ralletra.PMS.Forms;
 using Ralletra.PMS.Models;
 using Ralletra.Tests.WindowsForms;
 using Xunit;
+using static Ralletra.Tests.Program.ProgramDatabase;
 
 namespace Ralletra.Tests.Program
 {
@@ -325,13 +326,6 @@ namespace Ralletra.Tests.Program
             bool ended = view.EndEdit();
             Application.DoEvents();
             return ended;
-        }
-
-        static T Save<T>(T entity)
-        {
-            Session.SaveOrUpdate(entity);
-            Session.Flush();
-            return entity;
         }
 
         Client AddClient(string code, double area)

@@ -71,6 +71,14 @@ namespace Ralletra.Tests.Program
             Close();
         }
 
+        /// <summary>Stores an entity in the program's database at once.</summary>
+        public static T Save<T>(T entity)
+        {
+            DatabaseFactory.Current.Session.SaveOrUpdate(entity);
+            DatabaseFactory.Current.Session.Flush();
+            return entity;
+        }
+
         /// <summary>
         /// Presses the button of an open dialog whose text, or DialogResult name, is the one given
         /// (for a ModalDialogs answer: dialogs => ProgramDatabase.Press(dialog, "No")).

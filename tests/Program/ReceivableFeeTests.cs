@@ -15,6 +15,7 @@ using Ralletra.PMS.Forms;
 using Ralletra.PMS.Models;
 using Ralletra.Tests.WindowsForms;
 using Xunit;
+using static Ralletra.Tests.Program.ProgramDatabase;
 
 namespace Ralletra.Tests.Program
 {
@@ -332,13 +333,6 @@ namespace Ralletra.Tests.Program
                 yield return control;
                 foreach (Control child in All(control)) yield return child;
             }
-        }
-
-        static T Save<T>(T entity)
-        {
-            Session.SaveOrUpdate(entity);
-            Session.Flush();
-            return entity;
         }
 
         Client AddClient(string code, double area)

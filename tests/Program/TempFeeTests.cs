@@ -11,6 +11,7 @@ using Ralletra.PMS;
 using Ralletra.PMS.Forms;
 using Ralletra.PMS.Models;
 using Xunit;
+using static Ralletra.Tests.Program.ProgramDatabase;
 
 namespace Ralletra.Tests.Program
 {
@@ -147,13 +148,6 @@ namespace Ralletra.Tests.Program
         static NHibernate.ISession Session
         {
             get { return DatabaseFactory.Current.Session; }
-        }
-
-        static T Save<T>(T entity)
-        {
-            Session.Save(entity);
-            Session.Flush();
-            return entity;
         }
 
         static FeeStandard AddStandard(string title, FeeTypes type, double price, string formula)
