@@ -1321,7 +1321,7 @@ namespace Rainbow.Framework.WorkFlow
             BaseEntityFilterCollection normalActorFilterCollect = new BaseEntityFilterCollection();
             // Plain actor entries, with IsAccredit false, apply at any time.
             normalActorFilterCollect.Add(new BaseEntityFilter(WorkFlowActor.IsAccredit_Member, false));
-            workFlowActorCollection.Filter.Add(normalActorFilterCollect);
+            workFlowActorFilterCollection.Group.Add(normalActorFilterCollect);
 
             BaseEntityFilterCollection accreditActorFilterCollect = new BaseEntityFilterCollection();
             accreditActorFilterCollect.Add(new BaseEntityFilter(WorkFlowActor.IsAccredit_Member,true));
@@ -1331,7 +1331,7 @@ namespace Rainbow.Framework.WorkFlow
             accreditActorFilterCollect.Add(new BaseEntityFilter(WorkFlowActor.AccreditStartDate_Member,DateTime.Now, BaseEntityCompareType.LessEqual));
             accreditActorFilterCollect.Add(new BaseEntityFilter(WorkFlowActor.AccreditEndDate_Member,DateTime.Now, BaseEntityCompareType.MoreEqual));
             accreditActorFilterCollect.LogicType = BaseEntityLogicType.Or;
-            workFlowActorCollection.Filter.Add(accreditActorFilterCollect);
+            workFlowActorFilterCollection.Group.Add(accreditActorFilterCollect);
 			workFlowActorCollection.Fill();
             List<ActorInfo> collection = new List<ActorInfo>();
 			//找到所有的参与人
@@ -1424,7 +1424,7 @@ namespace Rainbow.Framework.WorkFlow
                         BaseEntityFilterCollection  actorWorkCountFilter= new BaseEntityFilterCollection();
                         foreach (ActorInfo actorInfo in collection)
                         {
-                            actorWorkCountFilter.Add(new BaseEntityFilter(ActorWorkCount.ActorID_Member, actorInfo.UserID));
+                            actorWorkCountFilter.Add(new BaseEntityFilter(ActorWorkCount.ActorID_Member, actorInfo.UserID) { LogicType = BaseEntityLogicType.Or });
                         }
                         actorWorkCountCollection.Filter.Add(actorWorkCountFilter);
                         actorWorkCountCollection.Order.Add(ActorWorkCount.WorkCount_Member, BaseEntitySortType.ASC);

@@ -144,6 +144,20 @@ namespace Ralletra.Tests.Framework
             Assert.True(check.Exists());
         }
 
+        [Fact]
+        public void AFillOfMoreThanAHundredRowsIsCompleteAndInOrder()
+        {
+            Guid workFlowID = Guid.NewGuid();
+            for (int i = 0; i < 150; i++)
+            {
+                NewStep(workFlowID, "步骤" + i, WorkFlowStepType.Normal, null).Insert();
+            }
+            BaseEntityCollection<WorkFlowStepDesign> steps = new BaseEntityCollection<WorkFlowStepDesign>();
+            steps.Order.Add(WorkFlowStepDesign.AutoID_Member, BaseEntitySortType.DESC);
+            steps.Fill();
+            Assert.Equal(Enumerable.Range(0, 150).Reverse().Select(i => "步骤" + i), steps.Cast<WorkFlowStepDesign>().Select(s => s.StepName));
+        }
+
         private static WorkFlowStepDesign NewStep(Guid workFlowID, string name, WorkFlowStepType type, string remark)
         {
             WorkFlowStepDesign step = new WorkFlowStepDesign();

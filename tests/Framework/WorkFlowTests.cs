@@ -34,7 +34,7 @@ namespace Ralletra.Tests.Framework
             sponsor = new TestUser("sponsor", "D1");
             manager = new TestUser("manager", "D1");
             DataService.Current.ExecuteSQL("CREATE TABLE TestOrder (orderID nvarchar(50) PRIMARY KEY, amount int)");
-            DataService.Current.ExecuteSQL("INSERT INTO TestOrder VALUES ('O1', 500), ('O2', 50), ('O3', 800)");
+            DataService.Current.ExecuteSQL("INSERT INTO TestOrder VALUES ({0}, {1}), ({2}, {3}), ({4}, {5}), ({6}, {7})", "O1", 500, "O2", 50, "O3", 800, "O4", 30);
             TableInfo table = new TableInfo();
             table.TableID = "T1";
             table.RealViewName = "TestOrder";
@@ -124,6 +124,39 @@ namespace Ralletra.Tests.Framework
             Assert.Empty(WorkFlowEngine.GetWorkFlowEngineBySponsor(sponsor, WorkFlowSearchType.Abeyance));
         }
 
+        [Fact]
+        public void ADelegateActsOnItsOwnStepOnlyAndWorkLeastTakesTheLeastLoadedMember()
+        {
+            WorkFlowActor deputy = new WorkFlowActor();
+            deputy.StepID = managerStep;
+            deputy.ActorID = "deputy";
+            deputy.WorkFlowActorType = WorkFlowActorType.User;
+            deputy.IsAccredit = true;
+            deputy.AccreditStartDate = DateTime.Now.AddDays(-1);
+            deputy.AccreditEndDate = DateTime.Now.AddDays(1);
+            deputy.Insert();
+            Assert.Equal(new[] { "deputy", "manager" }, ReadyActors(WorkFlowEngine.Start(typeof(OrderForm), "O1", "订单 O1", "", sponsor)));
+            Assert.Equal(new[] { "boss1", "boss2" }, ReadyActors(WorkFlowEngine.Start(typeof(OrderForm), "O2", "订单 O2", "", sponsor)));
+
+            // boss1 and boss2 now hold one open item each, the new member boss3 only a finished one.
+            UserRoleRelation member = new UserRoleRelation();
+            member.UserID = "boss3";
+            member.RoleID = "R1";
+            member.Insert();
+            WorkFlowStep finished = new WorkFlowStep();
+            finished.StepRunID = Guid.NewGuid();
+            finished.ActorID = "boss3";
+            finished.WorkFlowStepStatus = WorkFlowStepStatus.End;
+            finished.Insert();
+            WorkFlowStepDesign step = new WorkFlowStepDesign();
+            step.StepID = bossStep;
+            step.Fill();
+            step.WorkFlowDistributeType = WorkFlowDistributeType.WorkLeast;
+            step.ActorCount = 1;
+            step.Update();
+            Assert.Equal(new[] { "boss3" }, ReadyActors(WorkFlowEngine.Start(typeof(OrderForm), "O4", "订单 O4", "", sponsor)));
+        }
+
         private static Guid[] Sorted(params Guid[] ids)
         {
             return ids.OrderBy(id => id).ToArray();
@@ -136,14 +169,23 @@ namespace Ralletra.Tests.Framework
 
         private static Guid PendingItem(WorkFlowEngine run, string actorID)
         {
+            return Assert.Single(ReadyItems(run), item => item.ActorID == actorID).StepRunID;
+        }
+
+        private static string[] ReadyActors(WorkFlowEngine run)
+        {
+            return ReadyItems(run).Select(item => item.ActorID).OrderBy(id => id).ToArray();
+        }
+
+        private static WorkFlowStep[] ReadyItems(WorkFlowEngine run)
+        {
             BaseEntityCollection<WorkFlowStep> items = new BaseEntityCollection<WorkFlowStep>();
             BaseEntityFilterCollection filter = new BaseEntityFilterCollection();
             filter.Add(new BaseEntityFilter(WorkFlowStep.WorkFlowRunID_Member, run.WorkFlowRunID));
-            filter.Add(new BaseEntityFilter(WorkFlowStep.ActorID_Member, actorID));
             filter.Add(new BaseEntityFilter(WorkFlowStep.Status_Member, WorkFlowStepStatus.Ready));
             items.Filter.Add(filter);
             items.Fill();
-            return ((WorkFlowStep)Assert.Single(items)).StepRunID;
+            return items.Cast<WorkFlowStep>().ToArray();
         }
 
         private static void Item(string itemID, string fieldName)

@@ -24,7 +24,7 @@ namespace Ralletra.Tests.WindowsForms
         public WorkFlowListWindowTests()
         {
             DataService.Current.ExecuteSQL("CREATE TABLE TestOrder (orderID nvarchar(50) PRIMARY KEY, amount int)");
-            DataService.Current.ExecuteSQL("INSERT INTO TestOrder VALUES ('O1', 1), ('O2', 2), ('O3', 3)");
+            DataService.Current.ExecuteSQL("INSERT INTO TestOrder VALUES ({0}, {1}), ({2}, {3}), ({4}, {5})", "O1", 1, "O2", 2, "O3", 3);
             TableInfo table = new TableInfo();
             table.TableID = "T1";
             table.RealViewName = "TestOrder";

@@ -15,7 +15,7 @@ namespace Rainbow.Framework.Data
 	public class SqlDataService : DataService
 	{
 		private SqlTransaction tran = null;
-		private Dictionary<int, object> _threadList = null;
+		private SortedDictionary<int, object> _threadList = null;
 
 		#region 建構/解構方法
 		/// <summary>
@@ -516,7 +516,7 @@ namespace Rainbow.Framework.Data
                 DataTable dataTable = GetDataTable(sql, filterValue.ToArray());
                 IBaseEntityPropertyPutter<TBaseEntity> putter = BaseEntityPropertyPutter<TBaseEntity>.Create();
 
-                _threadList = new Dictionary<int, object>();
+                _threadList = new SortedDictionary<int, object>();
                 List<Thread> threadList = new List<Thread>();
                 int each = 100;
 
@@ -545,8 +545,9 @@ namespace Rainbow.Framework.Data
                     threadList.Add(threadc);
                 }
 
-                while (threadList.Count != _threadList.Count)
+                foreach (Thread thread in threadList)
                 {
+                    thread.Join();
                 }
 
                 foreach (List<TBaseEntity> mList in _threadList.Values)
