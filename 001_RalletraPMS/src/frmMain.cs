@@ -282,7 +282,7 @@ namespace Ralletra.PMS
             {
                 if (control is Button || control is ImageButton)
                     controls.Add(new KeyValuePair<string, string>(control.Name, control.Text));
-                else if (control.HasChildren)
+                else if (control.HasChildren && !(control is MdiClient))
                     AddButtons(control, controls);
             }
         }

@@ -66,6 +66,14 @@ namespace Ralletra.Tests.Program
                 // due January 31, fines from 60 days later (April 1): paid April 11 is 10 days late
                 Field<DateEdit>(form, "DateEdit").EditValue = new DateTime(2026, 4, 11);
                 Field<SimpleButton>(form, "butFineMoney").PerformClick();
+                // a privilege is taken off the selected fees only
+                DataGridControl grid = Field<DataGridControl>(form, "dataGrid");
+                int cleaningRow = Enumerable.Range(0, grid.GridView.RowCount).Single(i => ((PeriodFeeIncomeDetailRow)grid.GridView.GetRow(i)).FeeCategoryTitle == "卫生费");
+                grid.GridView.FocusedRowHandle = cleaningRow;
+                grid.GridView.SetRowCellValue(cleaningRow, "Selected", false);
+                Field<TextEdit>(form, "PrivilegeMoneyEdit").EditValue = 5d;
+                Assert.Equal(98d, Convert.ToDouble(Field<TextEdit>(form, "FeeMoneyEdit").EditValue), 6);
+                grid.GridView.SetRowCellValue(cleaningRow, "Selected", true);
                 Field<TextEdit>(form, "PrivilegeMoneyEdit").EditValue = 5d;
                 Assert.Equal(108d, Convert.ToDouble(Field<TextEdit>(form, "MoneyEdit").EditValue), 6);
                 Field<RadioGroup>(form, "PrintEdit").EditValue = 2d;

@@ -360,11 +360,17 @@ namespace Ralletra.Tests.Program
                 ((RadioGroup)Editor(form, "LossTypeEdit")).SelectedIndex = 1;
                 Assert.Equal(new[] { true, false }, new[] { readOnly("LossFixed"), readOnly("LossPercent") });
                 Editor(form, "Title").EditValue = "物业费";
+                Editor(form, "FinePercent").Text = "0.5%";
                 Bar(form, "btnSave").PerformClick();
             });
             Click(list, "btnNewCategory");
             FeeCategory category = Session.Query<FeeCategory>().Single();
-            Assert.Equal(new object[] { true, 2, 2 }, new object[] { category.EnableFine, category.DueDateType, category.LossType });
+            Assert.Equal(new object[] { true, 2, 2, 0.005 }, new object[] { category.EnableFine, category.DueDateType, category.LossType, category.FinePercent });
+            // viewed, every field stays read-only
+            Focus(Field<TreeList>(list, "treeView"), "物业费");
+            dialogs.Then<frmFeeCategory>(form => Assert.All(new[] { "FineDays", "FinePercent", "DueDay", "LossFixed", "LossPercent" }, name => Assert.True(Editor(form, name).Properties.ReadOnly, name)));
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<TreeList>(list, "treeView"), new object[] { EventArgs.Empty });
+            dialogs.Check();
         }
 
         [Fact]
@@ -400,7 +406,7 @@ namespace Ralletra.Tests.Program
             FeeStandard second = (FeeStandard)grid.GridView.GetRow(1);
             Assert.Equal(new object[] { 6, meter }, new object[] { second.MeasureType, second.RecordTypeId });
 
-            Save(new PeriodReceivableFee { ClientId = 1, FeeStandardId = first.Id, StartDate = DateTime.Today, EndDate = DateTime.Today, Date = DateTime.Today, CreatedAt = DateTime.Now, UpdatedAt = DateTime.Now });
+            Save(new ClientFeeStandard { ClientId = 1, FeeStandardId = first.Id });
             grid.GridView.FocusedRowHandle = 0;
             Click(list, "butDelete");
             Bar(form, "btnDelete").PerformClick();
@@ -408,6 +414,8 @@ namespace Ralletra.Tests.Program
             Press(Field<DataNavigator>(form, "dataNavigator"), ">");
             Bar(form, "btnDelete").PerformClick();
             Assert.Equal(1, grid.GridView.RowCount);
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(form, "panelEdit"), new object[] { EventArgs.Empty });
+            Assert.Equal("收费项目", Session.Query<Permission>().Single(x => x.FormName == "frmFeeCategoryList").Title);
             Session.Clear();
             Assert.Equal(first.Id, Session.Query<FeeStandard>().Single().Id);
         }

@@ -109,6 +109,9 @@ namespace Ralletra.Tests.Program
             Click(form, "butCreateCurrent");
             Assert.True(Session.Query<MonthStatement>().Single(x => x.Date == Month).Flag);
             Assert.Contains(string.Format("{0:yyyy年MM月}已经月结完成，不能生成！", Month), messages.Last());
+            answer = months => Field<SimpleButton>(months, "butOK").PerformClick();
+            Click(form, "butCreateMonths");
+            Assert.Contains(string.Format("{0:yyyy年MM月}已经月结完成，不能生成！", Month), messages.Last());
             Assert.Equal(0, Session.Query<PeriodReceivableFee>().Count());
             close.Checked = false;
             Click(form, "butCreateCurrent");

@@ -232,6 +232,13 @@ namespace Ralletra.Tests.Program
                 }
                 Assert.Equal(name, AppInfo.Company.CompanyName);
             }
+            using (frmCompany form = new frmCompany())
+            {
+                form.Show();
+                Field<TextEdit>(form, "CompanyName").EditValue = "取消的名称";
+                Field<SimpleButton>(form, "butNo").PerformClick();
+            }
+            DatabaseFactory.Current.Session.Flush();
             DatabaseFactory.Reset(); // the file is opened again, not made again
             Assert.Equal("瑞莱物业管理公司", DatabaseFactory.Current.Session.Query<Company>().Single().CompanyName);
         }
@@ -310,8 +317,10 @@ namespace Ralletra.Tests.Program
             using (ModalDialogs dialogs = new ModalDialogs())
             using (frmMain main = new frmMain())
             {
+                main.Show(); // the start page's buttons are its own, not the main window's
                 Raise(Field<Control>(main, "navBar"), "OnDoubleClick");
             }
+            Assert.DoesNotContain("btnPrestore", DatabaseFactory.Current.Session.Query<Permission>().Where(item => item.FormName == "frmMain").Select(item => item.ControlName).ToList());
             using (ModalDialogs dialogs = new ModalDialogs())
             using (frmCompany company = new frmCompany())
             {

@@ -120,6 +120,10 @@ namespace Ralletra.Tests.Program
                 Bar(form, "btnSave").PerformClick();
                 Assert.Equal("请选择收费项目", Editor(form, "FeeStandardEdit").ErrorText);
                 Editor(form, "FeeStandardEdit").EditValue = decoration.Id;
+                Type(Editor(form, "StartDate"), "");
+                Bar(form, "btnSave").PerformClick();
+                Assert.Equal("请输入开始日期", Editor(form, "StartDate").ErrorText);
+                Editor(form, "StartDate").EditValue = DateTime.Today;
                 Editor(form, "Amount").EditValue = 3.0;
                 Bar(form, "btnSave").PerformClick();
                 Editor(form, "CompanyName").EditValue = "某公司";

@@ -110,6 +110,7 @@ namespace Ralletra.PMS.Forms
         /// <param name="sender">事件源</param>
         private void butNo_Click(object sender, EventArgs e)
         {
+            if (_entity.Id > 0) Session.Refresh(_entity);
             DialogResult = DialogResult.Cancel;
             Close();
         }

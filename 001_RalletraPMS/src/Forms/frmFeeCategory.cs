@@ -118,7 +118,7 @@ namespace Ralletra.PMS.Forms
         protected override void OnLoad(EventArgs e)
         {
             if (this._state != EditFormState.New)
-                this.InitializeEditControl(this.CurrentEntity);
+                this.OnStateChanged();
 
             base.OnLoad(e);
         }

@@ -215,6 +215,10 @@ namespace Ralletra.PMS.Forms
             canDelete = guaranteeItems.Count() == 0;
             break;
         }
+        if (canDelete)
+        {
+          canDelete = Session.Query<ClientFeeStandard>().Count(item => item.FeeStandardId == FeeStandardSource.CurrentEntity.Id) == 0;
+        }
         if (!canDelete)
         {
           MsgBox.ShowInformation("收费标准已经使用，不能删除！");

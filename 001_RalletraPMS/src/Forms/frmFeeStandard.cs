@@ -160,7 +160,8 @@ namespace Ralletra.PMS.Forms
             if (Session.Query<PeriodReceivableFee>().Count(item => item.FeeStandardId == id) > 0
                 || Session.Query<RecordFeeDetail>().Count(item => item.FeeStandardId == id) > 0
                 || Session.Query<TempFeeIncome>().Count(item => item.FeeStandardId == id) > 0
-                || Session.Query<GuaranteeFee>().Count(item => item.FeeStandardId == id) > 0)
+                || Session.Query<GuaranteeFee>().Count(item => item.FeeStandardId == id) > 0
+                || Session.Query<ClientFeeStandard>().Count(item => item.FeeStandardId == id) > 0)
             {
                 MsgBox.ShowInformation("收费标准已经使用，不能删除！");
                 return;
@@ -238,7 +239,7 @@ namespace Ralletra.PMS.Forms
 
         private void panelEdit_DoubleClick(object sender, EventArgs e)
         {
-            frmMain.GetDetailFormPermissions(Text, typeof(frmFeeCategoryList).Name, this, barManager1);
+            frmMain.GetDetailFormPermissions("收费项目", typeof(frmFeeCategoryList).Name, this, barManager1);
         }
     }
 }

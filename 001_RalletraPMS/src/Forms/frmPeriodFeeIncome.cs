@@ -421,7 +421,7 @@ namespace Ralletra.PMS.Forms {
                     x.FeeMoney = x.Money + x.FineMoney - x.PrivilegeMoney;
                 });
                 var privilegeMoney = Convert.ToDouble(this.PrivilegeMoneyEdit.EditValue);
-                var feeMoney = this.DataGridSource.Sum(x => x.FeeMoney) - CurrentBalanceMoney - privilegeMoney;
+                var feeMoney = this.DataGridSource.Where(x => x.Selected).Sum(x => x.FeeMoney) - CurrentBalanceMoney - privilegeMoney;
                 this.FeeMoneyEdit.EditValue = feeMoney;
                 this.MoneyEdit.EditValue = feeMoney;
                 this.dataGrid.RefreshDataSource();

@@ -819,7 +819,14 @@ namespace Ralletra.PMS.Forms
                 CreateFeeData(startDate, endDate);
                 progressPanel.Visible = false;
                 dataGrid.RefreshDataSource();
-                MsgBox.ShowInformation("成功生成收费数据！");
+                if (_generateMsg.Length == 0)
+                {
+                    MsgBox.ShowInformation("成功生成收费数据！");
+                }
+                else
+                {
+                    ShowMessage();
+                }
             }
         }
         private void butDetail_CheckedChanged(object sender, EventArgs e)

@@ -26,8 +26,11 @@ namespace Rainbow.Windows.Forms.DataBind
             // Changes are written to the data object as soon as the bound property changes, not
             // only on validation.
             binding.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
-            // An empty editor writes null back, not DBNull (Mono's default), which no typed property takes.
+            // An empty editor writes null back, not DBNull (Mono's default); a typed property that takes
+            // no null keeps its value (Mono raises that only without formatting, which its constructor
+            // does not switch on), and the screen's own check answers for the empty editor.
             binding.DataSourceNullValue = null;
+            binding.FormattingEnabled = true;
             target.DataBindings.Add(binding);
         }
 

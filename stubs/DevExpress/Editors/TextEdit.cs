@@ -167,6 +167,8 @@ namespace DevExpress.XtraEditors
             if (Properties.ReadOnly || IsPopupOpen) return;
             Control content = CreatePopupContent();
             if (content == null) return;
+            // the editor's font, not the drop-down's larger one, which a list would be sized too short for
+            content.Font = Font;
             Size size = GetPopupSize(content);
             content.Size = size;
             var host = new ToolStripControlHost(content) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty };

@@ -54,7 +54,8 @@ namespace DevExpress.XtraEditors.Repository
                 double d;
                 string cleaned = text.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, string.Empty).Replace("%", string.Empty);
                 if (!double.TryParse(cleaned, NumberStyles.Any, CultureInfo.CurrentCulture, out d)) return previous;
-                return d;
+                // a percent mask ("p2") shows 0.003 as 0.30%: what is typed is that percent
+                return (mask.EditMask ?? string.Empty).StartsWith("p", StringComparison.OrdinalIgnoreCase) ? d / 100 : d;
             }
             if (mask.MaskType == MaskType.DateTime)
             {
