@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -180,6 +181,8 @@ namespace Ralletra.Tests.Program
             quarterly.PeriodType = 3;
             Save(quarterly);
             var months = new Queue<decimal>(new[] { 3m, 2m });
+            string templates = Path.Combine(Application.StartupPath, "Templates");
+            if (Directory.Exists(templates)) Directory.Delete(templates, true);
             dialog = calc =>
             {
                 Field<SpinEdit>(calc, "MonthsEdit").EditValue = months.Dequeue();
@@ -202,6 +205,7 @@ namespace Ralletra.Tests.Program
                 Field<RadioGroup>(form, "PrintEdit").EditValue = 2d;
                 Field<SimpleButton>(form, "butOK").PerformClick();
             });
+            Assert.True(File.Exists(Path.Combine(templates, "业主预交款打印模板_A4.repx")));
             Prestore prestore = Session.Query<Prestore>().Single();
             Assert.Equal(new object[] { a.Id, 570d, false }, new object[] { prestore.ClientId, prestore.Money, prestore.AutoGenerate });
             var details = Session.Query<PrestoreDetail>().OrderBy(x => x.Id).ToList();

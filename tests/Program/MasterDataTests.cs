@@ -558,7 +558,7 @@ namespace Ralletra.Tests.Program
 
         /// <summary>
         /// Works the modal windows: a queued action runs in the next modal form of its type, which
-        /// is then closed; message boxes are answered (Yes/OK unless told) and their text kept.
+        /// is then closed; message boxes are answered Yes/OK and their text kept.
         /// </summary>
         sealed class Dialogs : IDisposable
         {
@@ -566,7 +566,6 @@ namespace Ralletra.Tests.Program
             readonly HashSet<Form> seen = new HashSet<Form>();
             readonly Queue<KeyValuePair<Type, Action<Form>>> pending = new Queue<KeyValuePair<Type, Action<Form>>>();
             readonly List<string> messages = new List<string>();
-            public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
             Exception error;
             DateTime deadline = DateTime.MaxValue;
 
@@ -610,9 +609,8 @@ namespace Ralletra.Tests.Program
                     {
                         seen.Add(form);
                         messages.Add(string.Concat(All(form).OfType<Label>().Select(x => x.Text)));
-                        DialogResult answer = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.Yes;
                         List<Button> buttons = All(form).OfType<Button>().ToList();
-                        Button button = buttons.FirstOrDefault(x => x.DialogResult == answer) ?? buttons.First();
+                        Button button = buttons.FirstOrDefault(x => x.DialogResult == DialogResult.Yes) ?? buttons.First();
                         form.BeginInvoke((Action)button.PerformClick);
                     }
                     else if (pending.Count > 0 && pending.Peek().Key.IsInstanceOfType(form))

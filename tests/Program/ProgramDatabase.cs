@@ -78,24 +78,5 @@ namespace Ralletra.Tests.Program
             DatabaseFactory.Current.Session.Flush();
             return entity;
         }
-
-        /// <summary>
-        /// Presses the button of an open dialog whose text, or DialogResult name, is the one given
-        /// (for a ModalDialogs answer: dialogs => ProgramDatabase.Press(dialog, "No")).
-        /// </summary>
-        public static bool Press(Control dialog, string textOrResult)
-        {
-            foreach (Control control in dialog.Controls)
-            {
-                IButtonControl button = control as IButtonControl;
-                if (button != null && (control.Text == textOrResult || button.DialogResult.ToString() == textOrResult))
-                {
-                    button.PerformClick();
-                    return true;
-                }
-                if (Press(control, textOrResult)) return true;
-            }
-            return false;
-        }
     }
 }

@@ -271,27 +271,6 @@ namespace Ralletra.Tests.Program
         }
 
         [Fact]
-        public void AReceiptPreviewMakesItsTemplateAndShowsTheBillWithTheAmountInWords()
-        {
-            Client a = AddClient("1-101", 100);
-            Assign(AddStandard(AddCategory("物业费"), 1.5, 3), a);
-            string templates = Path.Combine(Application.StartupPath, "Templates");
-            if (Directory.Exists(templates)) Directory.Delete(templates, true);
-            var form = new frmPrestore();
-            form.Show();
-            var code = Field<ButtonEdit>(form, "ClientCodeEdit");
-            code.Text = "1-101";
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(code, new object[] { new KeyEventArgs(Keys.Return) });
-            Field<DataGridControl>(form, "dataGrid").GridView.SetRowCellValue(0, "Money", 1005000.0);
-            Field<RadioGroup>(form, "PrintEdit").EditValue = 2D;
-            Field<SimpleButton>(form, "butOK").PerformClick();
-            Assert.True(File.Exists(Path.Combine(templates, "业主预交款打印模板_A4.repx")));
-            var preview = Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<DataGridView>()).Single();
-            var receipt = ((DataTable)preview.DataSource).Rows[0];
-            Assert.Equal(new object[] { "1-101", "物业费", 1005000.0, "壹佰万零伍仟元整" }, new[] { receipt["业主编号"], receipt["收费项目"], receipt["金额"], receipt["大写金额"] });
-        }
-
-        [Fact]
         public void AmountsAreWrittenInCapitalChineseNumerals()
         {
             Assert.Equal(

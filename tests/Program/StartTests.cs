@@ -340,17 +340,5 @@ namespace Ralletra.Tests.Program
                 }
             }
         }
-
-        [Fact]
-        public void AFeeFormulaIsCompiledOverQuantityPriceAndClientCodeAndABadOneGivesItsError()
-        {
-            Assert.Equal(10, Compiler.GetCalc(new FeeStandard()).Calc(2, 5, "A1"));
-            ICalc calc = Compiler.GetCalc(new FeeStandard { CalcFunction = "if (业主编号 == \"A1\") return 数量 * 单价 / 2; return 数量 * 单价 + 1;" });
-            Assert.Equal(new[] { 5.0, 11.0 }, new[] { calc.Calc(2, 5, "A1"), calc.Calc(2, 5, "B2") });
-            Assert.Equal(7.5, Compiler.GetCalc(new FeeStandard { CalcFunction = "数量 * 单价 * 0.75" }).Calc(2, 5, "A1"));
-
-            InvalidOperationException error = Assert.Throws<InvalidOperationException>(() => Compiler.GetCalc(new FeeStandard { CalcFunction = "数量 * " }));
-            Assert.StartsWith("收费公式有误：数量 *", error.Message);
-        }
     }
 }

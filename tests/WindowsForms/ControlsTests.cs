@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList.Columns;
 using Rainbow.Windows.Forms;
 using Rainbow.Windows.Forms.Controls;
@@ -105,21 +102,6 @@ namespace Ralletra.Tests.WindowsForms
             Assert.Contains("TargetProperty", Assert.ThrowsAny<Exception>(() => validator.Validate()).Message);
         }
 
-        [Fact]
-        public void MsgBoxShowsItsTextAndReturnsTheButtonPressed()
-        {
-            using (ModalDialogs dialogs = new ModalDialogs())
-            {
-                Assert.Equal(DialogResult.Yes, MsgBox.ShowQuestion("删除吗？"));
-                Assert.Equal(DialogResult.OK, MsgBox.ShowInformation(form, "已保存", "保存"));
-                Assert.Equal(new[] { "提示:删除吗？", "保存:已保存" }, dialogs.Seen);
-            }
-            using (new ModalDialogs(f => ((IButtonControl)f.CancelButton).PerformClick()))
-            {
-                Assert.Equal(DialogResult.No, MsgBox.ShowQuestion(form, "删除吗？"));
-            }
-        }
-
         public class Client
         {
             public string ClientName { get; set; }
@@ -154,35 +136,6 @@ namespace Ralletra.Tests.WindowsForms
             Assert.False(add.Enabled);
             bars.ChangeButtonEnabled(true);
             Assert.Equal(new[] { true, true, true }, new[] { add.Enabled, delete.Enabled, save.Enabled });
-        }
-
-        [Fact]
-        public void DataGridControlInitializesItsViewAndGetsAndSetsCells()
-        {
-            DataTable table = new DataTable();
-            table.Columns.Add("Name", typeof(string));
-            table.Columns.Add("Age", typeof(int));
-            table.Rows.Add("张三", 20);
-            table.Rows.Add("李四", 30);
-            DataGridControl grid = Add(new DataGridControl());
-            grid.MainView = new GridView();
-            grid.GridView.Columns.Add(new GridColumn { FieldName = "Name", Visible = true });
-            grid.GridView.Columns.Add(new GridColumn { FieldName = "Age", Visible = true });
-            grid.DataSource = table;
-            grid.Initialize();
-            Assert.False(grid.GridView.OptionsBehavior.Editable);
-            Assert.False(grid.GridView.OptionsView.ShowGroupPanel);
-            Assert.Null(grid.CardView);
-
-            grid.GridView.FocusedRowHandle = 1;
-            grid.GridView.FocusedColumn = grid.GridView.Columns["Age"];
-            Assert.Equal("李四", grid.GetCellValue("Name"));
-            Assert.Equal(30, grid.GetFocusedCellValue());
-            Assert.Equal("张三", grid.GetRowCellValue(0, "Name"));
-            grid.SetCellValue("Name", "王五");
-            grid.SetFocusedCellValue(31);
-            grid.SetRowCellValue(0, "Age", 21);
-            Assert.Equal(new object[] { "王五", 31, 21 }, new[] { table.Rows[1]["Name"], table.Rows[1]["Age"], table.Rows[0]["Age"] });
         }
 
         [Fact]

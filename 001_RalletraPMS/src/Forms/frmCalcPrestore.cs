@@ -43,12 +43,12 @@ namespace Ralletra.PMS.Forms
             foreach (var feeStandard in feeStandards)
             {
                 int months;
-                switch (feeStandard.PeriodType ?? 1)
+                switch ((PeriodType)(feeStandard.PeriodType ?? 1))
                 {
-                    case 7://按年
+                    case PeriodType.Yearly:
                         months = 12;
                         break;
-                    case 8://一次性
+                    case PeriodType.Once:
                         continue;
                     default:
                         months = feeStandard.PeriodType ?? 1;
