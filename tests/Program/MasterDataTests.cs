@@ -237,7 +237,7 @@ namespace Ralletra.Tests.Program
             Assert.Equal("5551234", Editor(form, "Phone").EditValue);
             Assert.False(Bar(form, "btnSave").Enabled);
             grid.GridView.FocusedRowHandle = 0;
-            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
+            DoubleClick(grid);
             Assert.Equal("0101", Editor(form, "ClientCode").EditValue);
 
             foreach (DataGridViewRow row in All(grid).OfType<DataGridView>().Single().Rows) row.Selected = true;
@@ -329,7 +329,7 @@ namespace Ralletra.Tests.Program
             });
             Click(list, "btnEditCategory");
             dialogs.Then<frmFeeCategory>(form => Assert.True(Editor(form, "Title").Properties.ReadOnly));
-            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { EventArgs.Empty });
+            DoubleClick(tree);
             dialogs.Check();
 
             Focus(tree, "物业费");
@@ -369,7 +369,7 @@ namespace Ralletra.Tests.Program
             // viewed, every field stays read-only
             Focus(Field<TreeList>(list, "treeView"), "物业费");
             dialogs.Then<frmFeeCategory>(form => Assert.All(new[] { "FineDays", "FinePercent", "DueDay", "LossFixed", "LossPercent" }, name => Assert.True(Editor(form, name).Properties.ReadOnly, name)));
-            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<TreeList>(list, "treeView"), new object[] { EventArgs.Empty });
+            DoubleClick(Field<TreeList>(list, "treeView"));
             dialogs.Check();
         }
 
@@ -414,7 +414,7 @@ namespace Ralletra.Tests.Program
             Press(Field<DataNavigator>(form, "dataNavigator"), ">");
             Bar(form, "btnDelete").PerformClick();
             Assert.Equal(1, grid.GridView.RowCount);
-            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(form, "panelEdit"), new object[] { EventArgs.Empty });
+            DoubleClick(Field<Control>(form, "panelEdit"));
             Assert.Equal("收费项目", Session.Query<Permission>().Single(x => x.FormName == "frmFeeCategoryList").Title);
             Session.Clear();
             Assert.Equal(first.Id, Session.Query<FeeStandard>().Single().Id);
@@ -531,6 +531,11 @@ namespace Ralletra.Tests.Program
         {
             Control button = All(parent).First(x => x.Text == text);
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        static void DoubleClick(Control control)
+        {
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         static IEnumerable<Control> All(Control parent)
