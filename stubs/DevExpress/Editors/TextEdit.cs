@@ -91,6 +91,13 @@ namespace DevExpress.XtraEditors
         internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(); }
 
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
+
+        /// <summary>Mono gives a multiline TextBox the height last set on it, not its docked one, when its handle is made: the editor's height is set on it.</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            Box.Height = ClientSize.Height;
+            base.OnSizeChanged(e);
+        }
     }
 
     public class ButtonEdit : TextEdit
