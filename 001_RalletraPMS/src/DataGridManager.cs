@@ -97,6 +97,18 @@ namespace Ralletra.PMS
             _dataGridRowStyles.Add(dataGrid, style);
 
             dataGrid.GridView.RowCellStyle += GridView_RowCellStyle;
+            dataGrid.Disposed -= DataGrid_Disposed;
+            dataGrid.Disposed += DataGrid_Disposed;
+        }
+
+        private static void DataGrid_Disposed(object sender, EventArgs e)
+        {
+            DataGridControl dataGrid = sender as DataGridControl;
+            if (dataGrid != null)
+            {
+                _dataGridRowStyles.Remove(dataGrid);
+                dataGrid.Disposed -= DataGrid_Disposed;
+            }
         }
 
         private static void GridView_RowCellStyle(object sender, RowCellStyleEventArgs e)
