@@ -153,7 +153,7 @@ namespace Ralletra.PMS.Forms
                 }
                 catch
                 {
-                    t.Rollback();
+                    if (t.IsActive) t.Rollback();
                     throw;
                 }               
             }
