@@ -87,6 +87,11 @@ namespace Ralletra.PMS.Forms
             }
             set
             {
+                if (_listSource != null)
+                {
+                    _listSource.PositionChanged -= _listSource_PositionChanged;
+                }
+
                 _listSource = value;
                 dataNavigator.DataSource = _listSource;
 
