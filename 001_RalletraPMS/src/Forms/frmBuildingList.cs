@@ -221,9 +221,10 @@ namespace Ralletra.PMS.Forms
                         //删除节点
                         CurrentBuildingNode.ParentNode.Nodes.Remove(CurrentBuildingNode);
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         tran.Rollback();
+                        MsgBox.Show("删除失败：" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
