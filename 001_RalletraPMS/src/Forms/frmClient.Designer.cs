@@ -311,7 +311,7 @@ namespace Ralletra.PMS.Forms
 			this.panelEdit.Controls.Add(this.CustomAEdit, 1, 6);
 			this.panelEdit.Controls.Add(this.CustomBEdit, 3, 6);
 			this.panelEdit.Controls.Add(this.BuildingEdit, 3, 0);
-			this.panelEdit.Controls.Add(this.StatusEdit, 4, 4);
+			this.panelEdit.Controls.Add(this.StatusEdit, 3, 4);
 			this.panelEdit.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.validateController.SetEmptyMessage(this.panelEdit, "");
 			this.validateController.SetLengthMessage(this.panelEdit, "");
