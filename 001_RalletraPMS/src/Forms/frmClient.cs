@@ -285,9 +285,10 @@ namespace Ralletra.PMS.Forms
 					this.ListSource.Remove(this.ListSource.CurrentEntity);
 					InitializeEditControl();
 				}
-				catch
+				catch (Exception ex)
 				{
 					t.Rollback();
+					MsgBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 		}
@@ -326,9 +327,15 @@ namespace Ralletra.PMS.Forms
 				    InitSoftKey();
 				    (Owner as frmClientList).InitSoftKey();
                 }
-				catch
+				catch (Exception ex)
 				{
-					t.Rollback();
+					if (!t.WasCommitted)
+					{
+						t.Rollback();
+						MsgBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						if (_state == EditFormState.New) ListSource.Remove(EditEntity);
+						return;
+					}
 				}
 			}
 			EditEntity = null;
