@@ -152,9 +152,10 @@ namespace Ralletra.PMS.Forms
                         tns.Commit();
                         ClientBinding(CurrentBuilding);
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         tns.Rollback();
+                        MsgBox.Show("删除失败：" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
