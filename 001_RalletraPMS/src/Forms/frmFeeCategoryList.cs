@@ -235,7 +235,7 @@ namespace Ralletra.PMS.Forms
 
         Session.Flush();
 
-        dataGridFeeStandard.GridView.DeleteSelectedRows();
+        dataGridFeeStandard.GridView.DeleteRow(dataGridFeeStandard.GridView.FocusedRowHandle);
       }
     }
 

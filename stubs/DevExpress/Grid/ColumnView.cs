@@ -212,6 +212,15 @@ namespace DevExpress.XtraGrid.Views.Base
             RefreshData(false);
         }
 
+        /// <summary>Removes one row from the bound list.</summary>
+        public void DeleteRow(int rowHandle)
+        {
+            IList list = List;
+            if (list == null || rowHandle < 0 || rowHandle >= list.Count) return;
+            list.RemoveAt(rowHandle);
+            RefreshData(false);
+        }
+
         #endregion
 
         #region binding and focus
