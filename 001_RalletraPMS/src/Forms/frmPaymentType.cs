@@ -39,6 +39,10 @@ namespace Ralletra.PMS.Forms
             get { return _listSource; }
             set
             {
+                if (_listSource != null)
+                {
+                    _listSource.PositionChanged -= new EventHandler(_listSource_PositionChanged);
+                }
                 _listSource = value;
                 dataNavigator.DataSource = _listSource;
                 if (_listSource != null)
@@ -323,6 +327,10 @@ namespace Ralletra.PMS.Forms
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && _listSource != null)
+            {
+                _listSource.PositionChanged -= new EventHandler(_listSource_PositionChanged);
             }
             base.Dispose(disposing);
         }
