@@ -113,7 +113,10 @@ namespace Ralletra.PMS.Forms
                 }
                 catch
                 {
-                    transaction.Rollback();
+                    if (transaction.IsActive)
+                    {
+                        transaction.Rollback();
+                    }
                     throw;
                 }
             }
@@ -134,10 +137,12 @@ namespace Ralletra.PMS.Forms
                     client = FindClientByCode();
                     break;
                 case "select":
-                    var frm = new frmSelectClient();
-                    if (frm.ShowDialog(this) == DialogResult.OK)
+                    using (var frm = new frmSelectClient())
                     {
-                        client = frm.SelectedClient;
+                        if (frm.ShowDialog(this) == DialogResult.OK)
+                        {
+                            client = frm.SelectedClient;
+                        }
                     }
                     break;
             }
