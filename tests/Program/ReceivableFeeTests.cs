@@ -252,6 +252,24 @@ namespace Ralletra.Tests.Program
         }
 
         [Fact]
+        public void ReadingsOfAStandardSinceDisabledStillFocusAndRecalculateUnderAll()
+        {
+            Client a = AddClient("1-101", 100);
+            FeeCategory water = AddCategory("水费");
+            water.LossType = 3;
+            FeeStandard standard = AddStandard(water, 3, 6);
+            Assign(standard, a);
+            Open<frmRecordFeeDetailList>().Close();
+            standard.Enabled = false;
+            Save(standard);
+            var grid = Field<DataGridControl>(Open<frmRecordFeeDetailList>(), "dataGrid");
+            grid.GridView.FocusedRowHandle = 0;
+            Assert.True(grid.GridView.Columns["Loss"].OptionsColumn.AllowEdit);
+            grid.GridView.SetRowCellValue(0, "EndNo", 10.0);
+            Assert.Equal(new[] { 0.0, 10, 30 }, Reading(grid, 0));
+        }
+
+        [Fact]
         public void StartReadingsComeFromTheLastEndReadingAndClearingEmptiesOnlyThatMonth()
         {
             Client a = AddClient("1-101", 100), b = AddClient("1-102", 120);

@@ -299,7 +299,7 @@ in (select ClientId from RecordFeeDetail where FeeStandardId=? and Date=?)";
             {
                 amount += actualAmount * r.Multiple;
             }
-            var feeStandard = this.FeeStandards.FirstOrDefault(x => x.Id == r.FeeStandardId);
+            var feeStandard = this.Session.Get<FeeStandard>(r.FeeStandardId);
             var feeCategory = feeStandard.FeeCategory;
             switch ((LossType)feeCategory.LossType)
             {
@@ -445,7 +445,7 @@ in (select ClientId from RecordFeeDetail where FeeStandardId=? and Date=?)";
         {
             if (e.FocusedRowHandle < 0) return;
             var r = gridView.GetRow(e.FocusedRowHandle) as RecordFeeDetail;
-            var fee = this.FeeStandards.FirstOrDefault(x => x.Id == r.FeeStandardId);
+            var fee = this.Session.Get<FeeStandard>(r.FeeStandardId);
             var feeCategory = fee.FeeCategory;
             this.gridView.Columns["Loss"].OptionsColumn.AllowEdit = feeCategory.LossType == (int)LossType.Input;
         }
