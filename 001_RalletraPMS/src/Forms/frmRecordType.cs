@@ -55,6 +55,10 @@ namespace Ralletra.PMS.Forms
             {
                 components.Dispose();
             }
+            if (disposing && _listSource != null)
+            {
+                _listSource.PositionChanged -= new EventHandler(_listSource_PositionChanged);
+            }
             base.Dispose(disposing);
         }
 
