@@ -19,6 +19,7 @@ namespace Ralletra.PMS.Forms
 
 
         private bool _canPaint = false;
+        private System.Drawing.Image _backImage = null;
 
         #region 私有成员
         private frmMain MainForm
@@ -119,6 +120,8 @@ namespace Ralletra.PMS.Forms
                 graphic = null;
 
                 this.BackgroundImage = backimage;
+                if (_backImage != null) _backImage.Dispose();
+                _backImage = backimage;
             }
         }
         protected override void OnLoad(EventArgs e)
