@@ -170,7 +170,18 @@ namespace Ralletra.PMS.Models
             }
             var adapter = new SQLiteDataAdapter(cmd);
             var dataTable = new DataTable();
-            adapter.Fill(dataTable);
+            try
+            {
+                adapter.Fill(dataTable);
+            }
+            catch
+            {
+                cmd.Dispose();
+                adapter.Dispose();
+                // Disposing an uncommitted SQLiteTransaction rolls it back.
+                trans.Dispose();
+                throw;
+            }
             cmd.Dispose();
             cmd = null;
             adapter.Dispose();
