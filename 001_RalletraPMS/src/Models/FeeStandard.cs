@@ -91,7 +91,7 @@ namespace Ralletra.PMS.Models {
             get {
                 if (FeeCategoryId == null)
                     return null;
-                if (_feeCategory == null) {
+                if (_feeCategory == null || _feeCategory.Id != FeeCategoryId) {
                     _feeCategory = DatabaseFactory.Current.Session.Get<FeeCategory>(FeeCategoryId);
                 }
                 return _feeCategory;
@@ -103,7 +103,7 @@ namespace Ralletra.PMS.Models {
         {
             get
             {
-                return FeeCategory.Title;
+                return FeeCategory == null ? null : FeeCategory.Title;
             }
         }
 
@@ -120,8 +120,7 @@ namespace Ralletra.PMS.Models {
                 else if (MeasureType >= 6)
                 { 
                     //自定义租房面积
-                    measureTypeName =
-                        MeasureTypeList.Where(x =>
+                    Func<SelectListItem, bool> match = x =>
                             {
                                 if (x.InternalId == 6)
                                 {
@@ -129,7 +128,14 @@ namespace Ralletra.PMS.Models {
                                 }
                                 else
                                     return false;
-                            }).FirstOrDefault().Name;
+                            };
+                    var item = MeasureTypeList.Where(match).FirstOrDefault();
+                    if (item == null)
+                    {
+                        _measureTypeList = null;
+                        item = MeasureTypeList.Where(match).FirstOrDefault();
+                    }
+                    measureTypeName = item == null ? null : item.Name;
                 }
                 return measureTypeName;
             }
