@@ -195,7 +195,7 @@ namespace Ralletra.PMS.Models
         {
             get
             {
-                return ClientId.HasValue ? Client.FullName : CompanyName;
+                return ClientId.HasValue ? (Client == null ? (string)null : Client.FullName) : CompanyName;
             }
         }
 
