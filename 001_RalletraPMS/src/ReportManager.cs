@@ -51,15 +51,15 @@ namespace Ralletra.PMS {
         }
 
         public static void ShowPreviewDialog(string filename, object dataSource) {
-            XtraReport report = CreateReport(filename, dataSource);
-
-            report.ShowPreviewDialog();
+            using (XtraReport report = CreateReport(filename, dataSource)) {
+                report.ShowPreviewDialog();
+            }
         }
 
         public static void Print(string filename, object dataSource) {
-            XtraReport report = CreateReport(filename, dataSource);
-
-            report.Print();
+            using (XtraReport report = CreateReport(filename, dataSource)) {
+                report.Print();
+            }
         }
 
         /// <summary>
