@@ -119,7 +119,7 @@ namespace Ralletra.PMS
 
                 if (isStyle)
                 {
-                    lookAndFeel.LookAndFeel.Style = (LookAndFeelStyle)Enum.Parse(typeof(LookAndFeelStyle), skinName);
+                    lookAndFeel.LookAndFeel.Style = (LookAndFeelStyle)Enum.Parse(typeof(LookAndFeelStyle), skinName, true);
                 }
                 else
                 {
