@@ -196,7 +196,7 @@ namespace Rainbow.Framework.Data
             }
             catch (Exception ex)
             {
-                throw new Exception(ex.Message + "\r\n连接字符串：" + connSetting.ConnectionString);
+                throw new Exception(ex.Message, ex);
             }
         }
 
@@ -438,10 +438,10 @@ namespace Rainbow.Framework.Data
                     _return = "OR";
                     break;
                 case BaseEntityLogicType.NotAnd:
-                    _return = "NOT AND";
+                    _return = "AND NOT";
                     break;
                 case BaseEntityLogicType.NotOr:
-                    _return = "NOT OR";
+                    _return = "OR NOT";
                     break;
                 default:
                     _return = "AND";
