@@ -47,13 +47,15 @@ namespace Rainbow.Framework.Data
 			{
 				con = DataService.Connection as OleDbConnection;
 
-				OleDbCommand cmd = GetCommand(sql, parameterValue);
-				cmd.Connection = con;
-				if (tran != null)
-					cmd.Transaction = tran;
-				int result = cmd.ExecuteNonQuery();
+				using (OleDbCommand cmd = GetCommand(sql, parameterValue))
+				{
+					cmd.Connection = con;
+					if (tran != null)
+						cmd.Transaction = tran;
+					int result = cmd.ExecuteNonQuery();
 
-				return result;
+					return result;
+				}
 			}
 			catch
 			{
@@ -82,17 +84,19 @@ namespace Rainbow.Framework.Data
 			{
 				con = DataService.Connection as OleDbConnection;
 
-				OleDbCommand cmd = GetCommand(sql, parameterValue);
-				cmd.Connection = con;
-				if (tran != null)
-					cmd.Transaction = tran;
+				using (OleDbCommand cmd = GetCommand(sql, parameterValue))
+				using (OleDbDataAdapter adapter = new OleDbDataAdapter(cmd))
+				{
+					cmd.Connection = con;
+					if (tran != null)
+						cmd.Transaction = tran;
 
-				OleDbDataAdapter adapter = new OleDbDataAdapter(cmd);
-				DataSet ds = new DataSet();
-				adapter.Fill(ds);
+					DataSet ds = new DataSet();
+					adapter.Fill(ds);
 
-				DataTable table = ds.Tables[0];
-				return table;
+					DataTable table = ds.Tables[0];
+					return table;
+				}
 			}
 			catch
 			{
@@ -116,17 +120,19 @@ namespace Rainbow.Framework.Data
 			{
 				con = DataService.Connection as OleDbConnection;
 
-				OleDbCommand cmd = GetCommand(sql, parameterValue);
-				cmd.Connection = con;
-				if (tran != null)
-					cmd.Transaction = tran;
+				using (OleDbCommand cmd = GetCommand(sql, parameterValue))
+				using (OleDbDataAdapter adapter = new OleDbDataAdapter(cmd))
+				{
+					cmd.Connection = con;
+					if (tran != null)
+						cmd.Transaction = tran;
 
-				OleDbDataAdapter adapter = new OleDbDataAdapter(cmd);
-				DataSet ds = new DataSet();
-				adapter.FillSchema(ds, SchemaType.Mapped);
+					DataSet ds = new DataSet();
+					adapter.FillSchema(ds, SchemaType.Mapped);
 
-				DataTable table = ds.Tables[0];
-				return table;
+					DataTable table = ds.Tables[0];
+					return table;
+				}
 			}
 			catch
 			{
