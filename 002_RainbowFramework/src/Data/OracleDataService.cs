@@ -226,7 +226,7 @@ namespace Rainbow.Framework.Data
                     command = string.Format("UPDATE {0} SET {1}", target.TableName, field.Substring(" , ".Length));
                 }
                 string filterString = filter.GetFilter(target,values);
-                if (filterString != string.Empty)
+                if (command != string.Empty && filterString != string.Empty)
                 {
                     command = string.Format("{0} WHERE {1}", command, filterString);
                 }
@@ -360,6 +360,10 @@ namespace Rainbow.Framework.Data
                         if (atts != null && atts.Length > 0)
                         {
                             DataServiceDescriptionAttribute att = (DataServiceDescriptionAttribute)atts[0];
+                            if (dataTable.Columns.Contains(att.FieldName) == false)
+                            {
+                                throw new Exception(string.Format("列名 '{0}' 描述 '{1}' 属性无效!", att.FieldName, pi.Name));
+                            }
                             if (dataTable.Columns[att.FieldName].DataType == typeof(string))
                             {
                                 if (dr[att.FieldName] != System.DBNull.Value)
@@ -490,7 +494,7 @@ namespace Rainbow.Framework.Data
             {
                 List<object> values = new List<object>();
                 string commandText = this.BuildUpdateCommand(target,values);
-                ExecuteSQL(commandText, values.ToArray());
+                if (commandText != string.Empty) ExecuteSQL(commandText, values.ToArray());
                 return true;
             }
             catch
@@ -560,10 +564,11 @@ namespace Rainbow.Framework.Data
         public override Int32 ExecuteSQL(string sql, params object[] parameterValue)
         {
             OC.OracleConnection conn = null;
+            OC.OracleCommand cmd = null;
             try
             {
                 conn = DataService.Connection as OC.OracleConnection;
-                OC.OracleCommand cmd = this.GetCommand(sql, parameterValue);
+                cmd = this.GetCommand(sql, parameterValue);
                 cmd.Connection = conn;
                 if (this.tran != null) cmd.Transaction = this.tran;
                 Int32 rows = cmd.ExecuteNonQuery();
@@ -572,8 +577,13 @@ namespace Rainbow.Framework.Data
             }
             catch
             {
+                if (this.tran == null && conn != null) conn.Close();
                 this.RollbackTransaction();
                 throw;
+            }
+            finally
+            {
+                if (cmd != null) cmd.Dispose();
             }
         }
         /// <summary>返回DataTable
@@ -581,13 +591,15 @@ namespace Rainbow.Framework.Data
         public override DataTable GetDataTable(string sql, params object[] parameterValue)
         {
             OC.OracleConnection conn = null;
+            OC.OracleCommand cmd = null;
+            OC.OracleDataAdapter sda = null;
             try
             {
                 conn = DataService.Connection as OC.OracleConnection;
-                OC.OracleCommand cmd = this.GetCommand(sql, parameterValue);
+                cmd = this.GetCommand(sql, parameterValue);
                 cmd.Connection = conn;
                 if (this.tran != null) cmd.Transaction = this.tran;
-                OC.OracleDataAdapter sda = new OC.OracleDataAdapter(cmd);
+                sda = new OC.OracleDataAdapter(cmd);
                 DataSet ds = new DataSet();
                 sda.Fill(ds);
                 DataTable dataTable = ds.Tables[0];
@@ -598,8 +610,14 @@ namespace Rainbow.Framework.Data
             }
             catch
             {
+                if (this.tran == null && conn != null) conn.Close();
                 this.RollbackTransaction();
                 throw;
+            }
+            finally
+            {
+                if (sda != null) sda.Dispose();
+                if (cmd != null) cmd.Dispose();
             }
         }
 
@@ -608,13 +626,15 @@ namespace Rainbow.Framework.Data
         public override DataTable GetDataTableSchema(string sql, params object[] parameterValue)
         {
             OC.OracleConnection conn = null;
+            OC.OracleCommand cmd = null;
+            OC.OracleDataAdapter sda = null;
             try
             {
                 conn = DataService.Connection as OC.OracleConnection;
-                OC.OracleCommand cmd = this.GetCommand(sql, parameterValue);
+                cmd = this.GetCommand(sql, parameterValue);
                 cmd.Connection = conn;
                 if (this.tran != null) cmd.Transaction = this.tran;
-                OC.OracleDataAdapter sda = new OC.OracleDataAdapter(cmd);
+                sda = new OC.OracleDataAdapter(cmd);
                 DataSet ds = new DataSet();
                 sda.FillSchema(ds, SchemaType.Mapped);
                 DataTable dataTable = ds.Tables[0];
@@ -623,8 +643,14 @@ namespace Rainbow.Framework.Data
             }
             catch
             {
+                if (this.tran == null && conn != null) conn.Close();
                 this.RollbackTransaction();
                 throw;
+            }
+            finally
+            {
+                if (sda != null) sda.Dispose();
+                if (cmd != null) cmd.Dispose();
             }
         }
 
@@ -735,8 +761,14 @@ namespace Rainbow.Framework.Data
                         if (value is System.IO.Stream)
                         {
                             Stream st = (Stream)value;
+                            st.Position = 0;
                             byte[] bytes = new byte[st.Length];
-                            st.Read(bytes, 0, bytes.Length);
+                            int offset = 0;
+                            int read;
+                            while (offset < bytes.Length && (read = st.Read(bytes, offset, bytes.Length - offset)) > 0)
+                            {
+                                offset += read;
+                            }
                             parameterValue2 = bytes;
                         }
                         cmd.Parameters.AddWithValue(p, parameterValue2);
