@@ -27,5 +27,18 @@ namespace Ralletra.Tests.Framework
             Assert.Equal("(actorID={0} AND ISNULL(remark,'') = '' OR status<>{1}) OR (ISNULL(stepName,'') LIKE {2}+'%')", filter);
             Assert.Equal(new object[] { "u1", 3, "审" }, values.ToArray());
         }
+
+        [Fact]
+        public void EmptyPartsAreLeftOutAndANegatedFilterJoinsWithItsOperatorFirst()
+        {
+            BaseEntityFilterCollection onlyGroup = new BaseEntityFilterCollection();
+            onlyGroup.Group.Add(new BaseEntityFilterCollection());
+            BaseEntityFilterCollection inner = new BaseEntityFilterCollection();
+            inner.Add(new BaseEntityFilter(WorkFlowStep.ActorID_Member, "u1"));
+            inner.Add(new BaseEntityFilter(WorkFlowStep.Remark_Member, "x") { LogicType = BaseEntityLogicType.NotAnd });
+            onlyGroup.Group.Add(inner);
+
+            Assert.Equal("((actorID={0} AND NOT remark={1}))", onlyGroup.GetFilter(new WorkFlowStep(), new List<object>()));
+        }
     }
 }

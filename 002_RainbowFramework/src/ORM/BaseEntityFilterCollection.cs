@@ -63,7 +63,9 @@ namespace Rainbow.Framework.ORM
 
             if (this.group.Count > 0)
             {
-                _return = string.Format("{0} {1} ({2})", _return, DataService.GetLogicString(this.group.LogicType), this.group.GetFilter(target, values));
+                _return = _return.Length == 0
+                    ? string.Format("({0})", this.group.GetFilter(target, values))
+                    : string.Format("{0} {1} ({2})", _return, DataService.GetLogicString(this.group.LogicType), this.group.GetFilter(target, values));
             }
 
             return _return;
