@@ -27,13 +27,15 @@ namespace Rainbow.Framework.ORM
             string filter = string.Empty;
             foreach (BaseEntityFilterCollection f in this)
             {
-                if (this.IndexOf(f) == 0)
+                string sub = f.GetFilter(target,values);
+                if (string.IsNullOrEmpty(sub)) continue;
+                if (filter == string.Empty)
                 {
-                    filter = string.Format("({0})", f.GetFilter(target,values));
+                    filter = string.Format("({0})", sub);
                 }
                 else
                 {
-                    filter = string.Format("{0} {1} ({2})", filter, Data.DataService.GetLogicString(f.LogicType), f.GetFilter(target,values));
+                    filter = string.Format("{0} {1} ({2})", filter, Data.DataService.GetLogicString(f.LogicType), sub);
                 }
             }
             if (filter == "()") filter = string.Empty;
