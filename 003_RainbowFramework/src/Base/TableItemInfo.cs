@@ -121,8 +121,8 @@ namespace Rainbow.Framework.Base
 
 		public static string TableID_Member = "TableID";
 		public static string TableCaption_Member = "TableCaption";
-		public static string ViewName_Member = "ViewName";
-		public static string TableName_Member = "TableName";
+		public static string ViewName_Member = "RealViewName";
+		public static string TableName_Member = "RealTableName";
 		public static string FormType_Member = "FormType";
 		public static string Url_Member = "Url";
 		public static string PropertyName_Member = "PropertyName";
