@@ -4,6 +4,7 @@ using System.Timers;
 using Rainbow.Framework.MessageFlow;
 using Rainbow.Framework.Common;
 using System.Reflection;
+using System.IO;
 
 namespace Rainbow.Framework.RemindManage
 {
@@ -74,19 +75,20 @@ namespace Rainbow.Framework.RemindManage
 
        static void InitializeReminds()
         {
-            reminds=new List<IRemind>();
+            List<IRemind> loaded = new List<IRemind>();
             AppConfig config = AppConfig.Read(configPath);
             if (config.Items["RemindTypes"] != null)
             {
                 List<TypeDescription> remindTypes = (List<TypeDescription>)(config.Items["RemindTypes"]);
                 foreach (TypeDescription itemType in remindTypes)
                 {
-                    Assembly remindAssembly = Assembly.LoadFile(itemType.Assemblage);
+                    Assembly remindAssembly = Assembly.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, itemType.Assemblage));
                     Type remindType = remindAssembly.GetType(itemType.Type);
                     IRemind remind = (IRemind)(Activator.CreateInstance(remindType));
-                    reminds.Add(remind);
+                    loaded.Add(remind);
                 }
             }
+            reminds = loaded;
         }
     }
 }
