@@ -148,6 +148,16 @@ namespace Rainbow.Framework.Collections
         }
 
         /// <summary>
+        /// Remove all items from the collection.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+
+            _hashtable.Clear();
+        }
+
+        /// <summary>
         /// Add an item to the hashtable.
         /// </summary>
         /// <param name="item">Item to add to the hashtable.</param>
