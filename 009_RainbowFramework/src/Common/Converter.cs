@@ -27,24 +27,7 @@ namespace Rainbow.Framework.Common
         /// <returns>整数常量</returns>
         public static int ToInt32<T>(this T value)
         {
-            int result = 0;
-            string val = value.ToString();
-            string name;
-            string[] names = Enum.GetNames(typeof(T));
-
-            for (int i = 0; i < names.Length; i++)
-            {
-                name = names[i];
-
-                if (string.Compare(name, val) == 0)
-                {
-                    break;
-                }
-
-                result++;
-            }
-
-            return result;
+            return Convert.ToInt32(value);
         }
     }
     #endregion
