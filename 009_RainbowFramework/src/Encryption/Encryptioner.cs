@@ -124,19 +124,21 @@ namespace Rainbow.Framework.Encryption
             byte[] rgbKey = Encoding.ASCII.GetBytes(key);
             byte[] rgbIV = Encoding.ASCII.GetBytes(iv);
 
-            DESCryptoServiceProvider provider = new DESCryptoServiceProvider();
-            int keySize = provider.KeySize;
+            using (DESCryptoServiceProvider provider = new DESCryptoServiceProvider())
+            {
+                MemoryStream ms = new MemoryStream();
+                using (ICryptoTransform encryptor = provider.CreateEncryptor(rgbKey, rgbIV))
+                using (CryptoStream cs = new CryptoStream(ms, encryptor, CryptoStreamMode.Write))
+                using (StreamWriter sw = new StreamWriter(cs))
+                {
+                    sw.Write(data);
+                    sw.Flush();
+                    cs.FlushFinalBlock();
+                    sw.Flush();
 
-            MemoryStream ms = new MemoryStream();
-            CryptoStream cs = new CryptoStream(ms, provider.CreateEncryptor(rgbKey, rgbIV), CryptoStreamMode.Write);
-            StreamWriter sw = new StreamWriter(cs);
-
-            sw.Write(data);
-            sw.Flush();
-            cs.FlushFinalBlock();
-            sw.Flush();
-
-            return Convert.ToBase64String(ms.GetBuffer(), 0, (int)ms.Length);
+                    return Convert.ToBase64String(ms.GetBuffer(), 0, (int)ms.Length);
+                }
+            }
         }
 
         /// <summary>
@@ -159,17 +161,19 @@ namespace Rainbow.Framework.Encryption
                 return null;
             }
 
-            DESCryptoServiceProvider provider = new DESCryptoServiceProvider();
+            using (DESCryptoServiceProvider provider = new DESCryptoServiceProvider())
+            {
+                MemoryStream ms = new MemoryStream(inputByteArray);
 
-            MemoryStream ms = new MemoryStream(inputByteArray);
-
-            CryptoStream cs = new CryptoStream(ms,
-              provider.CreateDecryptor(rgbKey, rgbIV),
-              CryptoStreamMode.Read);
-
-            StreamReader sr = new StreamReader(cs);
-
-            return sr.ReadToEnd();
+                using (ICryptoTransform decryptor = provider.CreateDecryptor(rgbKey, rgbIV))
+                using (CryptoStream cs = new CryptoStream(ms,
+                  decryptor,
+                  CryptoStreamMode.Read))
+                using (StreamReader sr = new StreamReader(cs))
+                {
+                    return sr.ReadToEnd();
+                }
+            }
         }
     }
 }
