@@ -43,9 +43,14 @@ namespace Rainbow.Framework.Serialization
             XmlSerializer xmlS = new XmlSerializer(o.GetType());
             FileStream fs = File.Open(fileName, FileMode.Create);
 
-            xmlS.Serialize(fs, o);
-
-            fs.Close();
+            try
+            {
+                xmlS.Serialize(fs, o);
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
 
         /// <summary>
@@ -57,9 +62,15 @@ namespace Rainbow.Framework.Serialization
             XmlSerializer xmlS = new XmlSerializer(typeof(T));
             FileStream fs = File.Open(fileName, FileMode.Open);
 
-            T obj = (T)xmlS.Deserialize(fs);
-
-            fs.Close();
+            T obj;
+            try
+            {
+                obj = (T)xmlS.Deserialize(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
 
             return obj;
         }
@@ -76,7 +87,7 @@ namespace Rainbow.Framework.Serialization
             BinaryFormatter formatter = new BinaryFormatter();
             formatter.Serialize(ms, o);
 
-            byte[] buffer = ms.GetBuffer();
+            byte[] buffer = ms.ToArray();
 
             ms.Close();
 
@@ -92,10 +103,15 @@ namespace Rainbow.Framework.Serialization
         {
             FileStream fs = File.Open(fileName, FileMode.Create);
 
-            BinaryFormatter formatter = new BinaryFormatter();
-            formatter.Serialize(fs, o);
-
-            fs.Close();
+            try
+            {
+                BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Serialize(fs, o);
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
 
         /// <summary>
@@ -126,11 +142,17 @@ namespace Rainbow.Framework.Serialization
         {
             FileStream fs = File.Open(fileName, FileMode.Open);
 
-            BinaryFormatter formatter = new BinaryFormatter();
+            T obj;
+            try
+            {
+                BinaryFormatter formatter = new BinaryFormatter();
 
-            T obj = (T)formatter.Deserialize(fs);
-
-            fs.Close();
+                obj = (T)formatter.Deserialize(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
 
             return obj;
         }
