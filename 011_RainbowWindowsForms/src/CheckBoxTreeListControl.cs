@@ -41,6 +41,15 @@ namespace Rainbow.Windows.Forms
             GetStateImage += new GetStateImageEventHandler(treeList_GetStateImage);
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region Method
 
         private void InitializeComponent()
