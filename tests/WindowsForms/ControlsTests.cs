@@ -216,6 +216,7 @@ namespace Ralletra.Tests.WindowsForms
 
             box.RemoveItem(second);
             Assert.Null(second.Parent);
+            Assert.Null(box.SelectedItem);
             box.Clear();
             Assert.Null(box.SelectedItem);
             Assert.Null(first.Parent);

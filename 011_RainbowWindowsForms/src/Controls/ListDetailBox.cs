@@ -93,6 +93,16 @@ namespace Rainbow.Windows.Forms.Controls
             if (panelBackground.Controls.Count == 1)
                 item_Click(item, EventArgs.Empty);
 
+            ResizeBackground();
+
+            return item;
+        }
+
+        /// <summary>
+        /// 按各项高度调整背景面板和滚动条
+        /// </summary>
+        private void ResizeBackground()
+        {
             int totalHeight=0;
             foreach (Control control in panelBackground.Controls)
                 totalHeight += control.Height;
@@ -110,8 +120,6 @@ namespace Rainbow.Windows.Forms.Controls
                 maxValue = 0;
 
             scrollBar.Maximum = maxValue;
-
-            return item;
         }
 
         /// <summary>
@@ -121,6 +129,10 @@ namespace Rainbow.Windows.Forms.Controls
         public void RemoveItem(ListDetailItem item)
         {
             panelBackground.Controls.Remove(item);
+            if (_selectedItem == item)
+                _selectedItem = null;
+
+            ResizeBackground();
         }
 
         void item_Click(object sender, EventArgs e)
@@ -248,6 +260,8 @@ namespace Rainbow.Windows.Forms.Controls
         /// </summary>
         public void Clear()
         {
+            for (int i = panelBackground.Controls.Count - 1; i >= 0; i--)
+                panelBackground.Controls[i].Dispose();
             panelBackground.Controls.Clear();
             _selectedItem = null;
         }
