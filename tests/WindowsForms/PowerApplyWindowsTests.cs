@@ -134,6 +134,7 @@ namespace Ralletra.Tests.WindowsForms
             table.Insert();
             Item("I1", "txtPhone", "colPhone", true, false);
             Item("I2", "txtName,txtNote", "colName", false, true);
+            Item("I3", "txtNote", "", false, true);
             DataPowerApply<ListControlDataCustom, TestUser>.PowerApplyer = new DataPowerApplyWindows();
             using (CustomerForm form = new CustomerForm())
             using (CustomerForm other = new CustomerForm())

@@ -84,15 +84,19 @@ namespace Rainbow.Windows.Forms.DataPower
 
             foreach (UserEditDataPowerRelation power in powers)
             {
+                // Columns are looked up by ColumnName in the grid's GridView.
+                var column = grid.GridView.Columns[power.ColumnName];
+                if (column == null)
+                    continue;
+
                 if (power.Unvisible)
                 {
-                    // Columns are looked up by ColumnName in the grid's GridView.
-                    grid.GridView.Columns[power.ColumnName].Visible = false;
+                    column.Visible = false;
                 }
                 
                 if (power.Uneditable)
                 {
-                    grid.GridView.Columns[power.ColumnName].OptionsColumn.AllowEdit = false;
+                    column.OptionsColumn.AllowEdit = false;
                 }
             }
         }
