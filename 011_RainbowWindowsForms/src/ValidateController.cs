@@ -144,6 +144,10 @@ namespace Rainbow.Windows.Forms
                 ShowMessage(target, string.Format(GetLengthMessage(target), GetMinLength(target), GetMaxLength(target)));
                 return false;
             }
+            if (string.Format("{0}", value).Trim() == string.Empty)
+            {
+                return true;
+            }
             if (!CheckValueType(target, string.Format("{0}", value)))
             {
                 ShowMessage(target, GetTypeMessage(target));
@@ -293,7 +297,7 @@ namespace Rainbow.Windows.Forms
             {
                 throw new Exception("ValidateController.MinLength 属性值必须大于零!");
             }
-            if (value > GetMaxLength(target)) SetMaxLength(target, value);
+            if (GetMaxLength(target) != 0 && value > GetMaxLength(target)) SetMaxLength(target, value);
             if (target != null)
             {
                 hashMinLength[target] = value;

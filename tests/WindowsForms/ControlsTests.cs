@@ -79,6 +79,8 @@ namespace Ralletra.Tests.WindowsForms
             Assert.Equal("请输入整数", count.ErrorText);
             count.Text = "12";
             Assert.True(validator.Validate());
+            count.Text = "";
+            Assert.True(validator.Validate());
         }
 
         [Fact]
