@@ -17,6 +17,10 @@ namespace Ralletra.PMS.Forms
             {
                 components.Dispose();
             }
+            if (disposing && _listSource != null)
+            {
+                _listSource.PositionChanged -= _listSource_PositionChanged;
+            }
             base.Dispose(disposing);
         }
 
