@@ -291,7 +291,7 @@ namespace Ralletra.PMS.Forms {
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             } catch {
-                tran.Rollback();
+                if (tran.IsActive) tran.Rollback();
                 throw;
             } finally {
                 tran.Dispose();
