@@ -49,9 +49,10 @@ namespace Rainbow.Framework.Data.SQLite
         /// </summary>
         public override int ExecuteSQL(string sql, params object[] parameterValue)
         {
+            SQLiteConnection conn = null;
             try
             {
-                SQLiteConnection conn = GetConnection();
+                conn = GetConnection();
                 int returnValue;
                 using (SQLiteCommand command = GetCommand(sql, parameterValue))
                 {
@@ -64,6 +65,7 @@ namespace Rainbow.Framework.Data.SQLite
             }
             catch
             {
+                if (conn != null) CloseConnection(conn);
                 RollbackTransaction();
                 throw;
             }
@@ -87,9 +89,10 @@ namespace Rainbow.Framework.Data.SQLite
 
         private DataTable Fill(string sql, object[] parameterValue, bool withSchema)
         {
+            SQLiteConnection conn = null;
             try
             {
-                SQLiteConnection conn = GetConnection();
+                conn = GetConnection();
                 DataTable table;
                 using (SQLiteCommand command = GetCommand(sql, parameterValue))
                 using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(command))
@@ -106,6 +109,7 @@ namespace Rainbow.Framework.Data.SQLite
             }
             catch
             {
+                if (conn != null) CloseConnection(conn);
                 RollbackTransaction();
                 throw;
             }

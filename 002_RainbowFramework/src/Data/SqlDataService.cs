@@ -287,7 +287,7 @@ namespace Rainbow.Framework.Data
                 }
 
                 string filterSQL = filter.GetFilter(target, values);
-                if (filterSQL != string.Empty)
+                if (sql != string.Empty && filterSQL != string.Empty)
                 {
                     sql = string.Format("{0} WHERE {1}"
                         , sql
@@ -671,6 +671,7 @@ namespace Rainbow.Framework.Data
 				List<object> param = new List<object>();
                 string sql = BuildUpdateCommand(target, param);
 
+				if (sql != string.Empty)
 				{
 					ExecuteSQL(sql, param.ToArray());
 				}
@@ -792,6 +793,7 @@ namespace Rainbow.Framework.Data
 			}
 			catch
 			{
+                if (tran == null && conn != null) conn.Close();
                 RollbackTransaction();
 				throw;
 			}
@@ -839,6 +841,7 @@ namespace Rainbow.Framework.Data
 			}
 			catch
 			{
+                if (tran == null && cn != null) cn.Close();
                 RollbackTransaction();
 				throw;
 			}
@@ -880,6 +883,7 @@ namespace Rainbow.Framework.Data
             }
             catch
             {
+                if (tran == null && conn != null) conn.Close();
                 RollbackTransaction();
                 throw;
             }
