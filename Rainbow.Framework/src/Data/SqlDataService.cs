@@ -558,10 +558,9 @@ namespace Rainbow.Framework.Data
                     }
                 }
 
-                foreach(Thread tplThreadMarkSale in threadList)
+                foreach (Thread thread in threadList)
                 {
-                    Thread plThreadMarkSale = (Thread)tplThreadMarkSale;
-                    plThreadMarkSale.Abort();
+                    thread.Abort();
                 }
 
                 _threadList = null;
