@@ -139,10 +139,10 @@ namespace Ralletra.PMS.Forms
                         FineDays = 60,
                         FinePercent = 0.003,
                         FineAutoCalc = false,
-                        DueDateType = 1,
+                        DueDateType = (int)DueDateType.No,
                         DueDay = 1,
-                        PeriodType = 1,
-                        LossType = 3
+                        PeriodType = (int)PeriodType.Monthly,
+                        LossType = (int)LossType.Input
                     };
                     this.InitializeEditControl(this.EditEntity);
                     editAreaReadOnly = true;

@@ -120,7 +120,7 @@ namespace Ralletra.PMS.Forms
                     EditEntity = new FeeStandard
                     {
                         FeeCategoryId = CurrentCategory == null ? (long?)null : CurrentCategory.Id,
-                        PeriodType = 1,
+                        PeriodType = (int)PeriodType.Monthly,
                         CalcFunction = "数量 * 单价",
                         Enabled = true
                     };

@@ -81,7 +81,7 @@ namespace Ralletra.PMS.Forms
         {
             // 绑定下拉
             var list = Session.Query<FeeStandard>()
-                            .Where(item => item.MeasureType == 6 && item.RecordTypeId != null)
+                            .Where(item => item.MeasureType == (int)CalcMeasure.Meter && item.RecordTypeId != null)
                             .ToList();
             this.FeeStandardId.Properties.DataSource = list;
         }

@@ -104,7 +104,7 @@ namespace Ralletra.PMS.Forms
             dataGrid.GridView.Columns[vindex - 1].SummaryItem.DisplayFormat = "合计";
             dataGrid.GridView.Columns[vindex - 1].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
             string filedName;
-            foreach (var item in Session.Query<FeeCategory>().Where(item => item.FeeType == 1))
+            foreach (var item in Session.Query<FeeCategory>().Where(item => item.FeeType == (int)FeeTypes.Period))
             {
                 vindex++;
                 filedName = string.Format("c{0}", item.Id);
@@ -194,7 +194,7 @@ namespace Ralletra.PMS.Forms
                 var date = CurrentDate;
                 var dt = DataContext.GetDataTable("select * from VW_ReceivableFeeAll where date=? and clientId in (select id from Client where BuildingId=?)", date, CurrentBuilding.Id);
                 var dataTable = DataContext.GetDataTable("select Id as ClientId,ClientCode,FullName,BuildingId,AreaId from VW_Client where buildingId=?", CurrentBuilding.Id);
-                var feeCategories = Session.Query<FeeCategory>().Where(item => item.FeeType == 1).ToList();
+                var feeCategories = Session.Query<FeeCategory>().Where(item => item.FeeType == (int)FeeTypes.Period).ToList();
                 var feeCategoryIds = new List<long>();
                 feeCategoryIds.Add(0);
                 dataTable.Columns.Add(string.Format("c{0}", 0), typeof(float));
@@ -363,8 +363,8 @@ namespace Ralletra.PMS.Forms
                 Session.Delete("from PeriodReceivableFee fee where fee.Date>=? and fee.Date<=?", new object[] { startDate, endDate }, new NHibernate.Type.IType[] { NHibernate.NHibernateUtil.DateTime, NHibernate.NHibernateUtil.DateTime });
                 progressBar.Position++;
                 Application.DoEvents();
-                var feeCategories = Session.Query<FeeCategory>().Where(item => item.FeeType == 1).ToList();
-                var feeStandards = Session.Query<FeeStandard>().Where(item => item.Enabled == true && item.MeasureType != 6).ToList();
+                var feeCategories = Session.Query<FeeCategory>().Where(item => item.FeeType == (int)FeeTypes.Period).ToList();
+                var feeStandards = Session.Query<FeeStandard>().Where(item => item.Enabled == true && item.MeasureType != (int)CalcMeasure.Meter).ToList();
                 feeStandards = feeStandards.Where(item => feeCategories.Count(x => x.Id == item.FeeCategoryId) > 0).ToList();
                 var clients = Session.Query<Client>().ToList();
                 lblMsg.Text = "正在生成收费记录...";
@@ -474,7 +474,7 @@ namespace Ralletra.PMS.Forms
                     endDate = DateTime.MaxValue;
                     break;
             }
-            if (feeStandard.PeriodType <= 6 && feeStandard.PeriodType != null && feeCategory.DueDateType != 1)//周期小于等于6个月
+            if (feeStandard.PeriodType <= 6 && feeStandard.PeriodType != null && feeCategory.DueDateType != (int)DueDateType.No)//周期小于等于6个月
             {
                 var dueDate = feeCategory.DueDay;
                 if (dueDate < endDate.Day)
@@ -905,7 +905,7 @@ namespace Ralletra.PMS.Forms
             var feeCategory = FeeCategories.FirstOrDefault(x => x.Id == feeCategoryId);
             var feeStandardId = (long?)dataRow["FeeStandardId"];
             var feeStandard = FeeStandards.FirstOrDefault(x => x.Id == feeStandardId);
-            if (feeStandard.MeasureType == 6)
+            if (feeStandard.MeasureType == (int)CalcMeasure.Meter)
             {
                 CalcRecordFeeDetail(dataRow, feeCategory, feeStandard);
             }
@@ -1014,7 +1014,7 @@ namespace Ralletra.PMS.Forms
             var feeStandardId = (long?)dataRow["FeeStandardId"];
             var feeStandard = FeeStandards.FirstOrDefault(x => x.Id == feeStandardId);
             bool allowEdit = true;
-            if (feeStandard.MeasureType == 6)
+            if (feeStandard.MeasureType == (int)CalcMeasure.Meter)
             {
                 allowEdit = true;
             }
@@ -1149,8 +1149,8 @@ namespace Ralletra.PMS.Forms
             var trans = Session.BeginTransaction();
             try
             {
-                var feeCategories = Session.Query<FeeCategory>().Where(item => item.FeeType == 1).ToList();
-                var feeStandards = Session.Query<FeeStandard>().Where(item => item.Enabled == true && item.MeasureType != 6).ToList();
+                var feeCategories = Session.Query<FeeCategory>().Where(item => item.FeeType == (int)FeeTypes.Period).ToList();
+                var feeStandards = Session.Query<FeeStandard>().Where(item => item.Enabled == true && item.MeasureType != (int)CalcMeasure.Meter).ToList();
                 feeStandards = feeStandards.Where(item => feeCategories.Count(x => x.Id == item.FeeCategoryId) > 0).ToList();
                 var clients = Session.Query<Client>().ToList();
                 lblMsg.Text = "正在生成收费记录...";

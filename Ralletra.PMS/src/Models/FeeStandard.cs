@@ -207,8 +207,8 @@ namespace Ralletra.PMS.Models {
         internal static int? GetMeasureTypeSelectItemId(FeeStandard feeStandard)
         {
             var selectListItem =
-                MeasureTypeList.Where(x => x.InternalId == feeStandard.MeasureType && feeStandard.MeasureType != 6
-                    || (x.InternalId == feeStandard.MeasureType && feeStandard.MeasureType == 6 && (x.Tag as RecordType).Id == feeStandard.RecordTypeId)).FirstOrDefault();
+                MeasureTypeList.Where(x => x.InternalId == feeStandard.MeasureType && feeStandard.MeasureType != (int)CalcMeasure.Meter
+                    || (x.InternalId == feeStandard.MeasureType && feeStandard.MeasureType == (int)CalcMeasure.Meter && (x.Tag as RecordType).Id == feeStandard.RecordTypeId)).FirstOrDefault();
 
             if (selectListItem != null)
                 return (int)selectListItem.Id;
