@@ -172,6 +172,14 @@ namespace Ralletra.Tests.Program
             Assert.True(bill.AutoGenerate);
             Assert.Contains("业主 [1-102]", messages.Last());
             Assert.Contains("帐户余额不足", messages.Last());
+            // Difference generation pays the client's new fee only, not again the fee paid above.
+            FeeCategory cleaning = AddCategory("卫生费");
+            Assign(AddStandard(cleaning, 10, 1), a);
+            PrestoreDetail later = Prepay(a, property, 150), forCleaning = Prepay(a, cleaning, 10);
+            Click(Open<frmPeriodReceivableFeeList>(), "butCreateOther");
+            Session.Refresh(later);
+            Session.Refresh(forCleaning);
+            Assert.Equal(new[] { 150.0, 0 }, new[] { later.BalanceMoney, forCleaning.BalanceMoney });
         }
 
         [Fact]
