@@ -500,9 +500,8 @@ namespace Ralletra.PMS.Forms
         private void CreatePeriodFeeIncome(IList<FeeCategory> feeCategories, IList<FeeStandard> feeStandards, DateTime startDate, DateTime endDate, List<Client> allowClients)
         {
             var clientFeeIncomeDetails = Session.Query<PrestoreDetail>().Where(item => item.BalanceMoney > 0).ToList();//预存款
-            var unpaid = Session.Query<PeriodFeeIncomeDetailRow>().Where(item => item.Date >= startDate && item.Date <= endDate).Select(item => new { item.PeriodReceivableFeeId, item.RecordFeeDetailId }).ToList();//未收费
-            var receivableFees = Session.Query<PeriodReceivableFee>().Where(item => item.Date >= startDate && item.Date <= endDate).ToList().Where(item => unpaid.Any(x => x.PeriodReceivableFeeId == item.Id)).ToList();//收费数据
-            var recordFeeDetails = Session.Query<RecordFeeDetail>().Where(item => item.Date >= startDate && item.Date <= endDate).ToList().Where(item => unpaid.Any(x => x.RecordFeeDetailId == item.Id)).ToList();//抄表数据
+            var receivableFees = Session.Query<PeriodReceivableFee>().Where(item => item.Date >= startDate && item.Date <= endDate && Session.Query<PeriodFeeIncomeDetailRow>().Any(x => x.PeriodReceivableFeeId == item.Id)).ToList();//未收的收费数据
+            var recordFeeDetails = Session.Query<RecordFeeDetail>().Where(item => item.Date >= startDate && item.Date <= endDate && Session.Query<PeriodFeeIncomeDetailRow>().Any(x => x.RecordFeeDetailId == item.Id)).ToList();//未收的抄表数据
 
             var clients = new List<long>();
             clients.AddRange(receivableFees.Select(item => item.ClientId).Distinct());
